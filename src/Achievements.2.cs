@@ -1100,4 +1100,95 @@ public partial class Achievements : MonoBehaviour
 			yield return achievementRefreshTime2;
 		}
 	}
+
+	// Coroutine that repaints the animals tab of the achievements panel, pausing on
+	// achievementRefreshTime2 between passes like AchievementsMethod3. Species k owns animalText,
+	// animalImage, animalPanel and progressBarAnimal slot k and the three stars 3k to 3k+2, for
+	// its 100, 1,000 and 10,000 milestones. The last argument is the sprite of its 100 milestone,
+	// as AchievementsMethod shows it; the next two sprites follow it.
+	public IEnumerator AchievementsMethod2()
+	{
+		while (true)
+		{
+			AnimalAchievementTabUpdate(0, achievementDungBeetleCount100, achievementDungBeetleCount1000, achievementDungBeetleCount10000, 0);
+			AnimalAchievementTabUpdate(1, achievementSpiderCount100, achievementSpiderCount1000, achievementSpiderCount10000, 3);
+			AnimalAchievementTabUpdate(2, achievementFrogCount100, achievementFrogCount1000, achievementFrogCount10000, 6);
+			AnimalAchievementTabUpdate(3, achievementMeerkatCount100, achievementMeerkatCount1000, achievementMeerkatCount10000, 9);
+			AnimalAchievementTabUpdate(4, achievementSnakeCount100, achievementSnakeCount1000, achievementSnakeCount10000, 12);
+			AnimalAchievementTabUpdate(5, achievementBeaverCount100, achievementBeaverCount1000, achievementBeaverCount10000, 15);
+			AnimalAchievementTabUpdate(6, achievementFlamingoCount100, achievementFlamingoCount1000, achievementFlamingoCount10000, 18);
+			AnimalAchievementTabUpdate(7, achievementTurtleCount100, achievementTurtleCount1000, achievementTurtleCount10000, 21);
+			AnimalAchievementTabUpdate(8, achievementMonkeyCount100, achievementMonkeyCount1000, achievementMonkeyCount10000, 24);
+			AnimalAchievementTabUpdate(9, achievementFoxCount100, achievementFoxCount1000, achievementFoxCount10000, 27);
+			AnimalAchievementTabUpdate(10, achievementPenguinCount100, achievementPenguinCount1000, achievementPenguinCount10000, 30);
+			AnimalAchievementTabUpdate(11, achievementToucanCount100, achievementToucanCount1000, achievementToucanCount10000, 33);
+			AnimalAchievementTabUpdate(12, achievementCrocodileCount100, achievementCrocodileCount1000, achievementCrocodileCount10000, 36);
+			AnimalAchievementTabUpdate(13, achievementKiwiCount100, achievementKiwiCount1000, achievementKiwiCount10000, 39);
+			AnimalAchievementTabUpdate(14, achievementMountainGoatCount100, achievementMountainGoatCount1000, achievementMountainGoatCount10000, 42);
+			AnimalAchievementTabUpdate(15, achievementEchidnaCount100, achievementEchidnaCount1000, achievementEchidnaCount10000, 45);
+			AnimalAchievementTabUpdate(16, achievementDolphinCount100, achievementDolphinCount1000, achievementDolphinCount10000, 48);
+			AnimalAchievementTabUpdate(17, achievementBearCount100, achievementBearCount1000, achievementBearCount10000, 51);
+			AnimalAchievementTabUpdate(18, achievementPlatypusCount100, achievementPlatypusCount1000, achievementPlatypusCount10000, 54);
+			AnimalAchievementTabUpdate(19, achievementSharkCount100, achievementSharkCount1000, achievementSharkCount10000, 57);
+			AnimalAchievementTabUpdate(20, achievementWombatCount100, achievementWombatCount1000, achievementWombatCount10000, 60);
+			AnimalAchievementTabUpdate(21, achievementZebraCount100, achievementZebraCount1000, achievementZebraCount10000, 63);
+			AnimalAchievementTabUpdate(22, achievementKoalaCount100, achievementKoalaCount1000, achievementKoalaCount10000, 66);
+			AnimalAchievementTabUpdate(23, achievementKangarooCount100, achievementKangarooCount1000, achievementKangarooCount10000, 69);
+			AnimalAchievementTabUpdate(24, achievementHippoCount100, achievementHippoCount1000, achievementHippoCount10000, 72);
+			AnimalAchievementTabUpdate(25, achievementGiraffeCount100, achievementGiraffeCount1000, achievementGiraffeCount10000, 75);
+			AnimalAchievementTabUpdate(26, achievementJaguarCount100, achievementJaguarCount1000, achievementJaguarCount10000, 78);
+			AnimalAchievementTabUpdate(27, achievementRhinoCount100, achievementRhinoCount1000, achievementRhinoCount10000, 81);
+			AnimalAchievementTabUpdate(28, achievementTigerCount100, achievementTigerCount1000, achievementTigerCount10000, 84);
+			AnimalAchievementTabUpdate(29, achievementWhaleCount100, achievementWhaleCount1000, achievementWhaleCount10000, 87);
+			AnimalAchievementTabUpdate(30, achievementElephantCount100, achievementElephantCount1000, achievementElephantCount10000, 90);
+			AnimalAchievementTabUpdate(31, achievementGorillaCount100, achievementGorillaCount1000, achievementGorillaCount10000, 93);
+			AnimalAchievementTabUpdate(32, achievementLionCount100, achievementLionCount1000, achievementLionCount10000, 96);
+			AnimalAchievementTabUpdate(33, achievementOrcaCount100, achievementOrcaCount1000, achievementOrcaCount10000, 99);
+			AnimalAchievementTabUpdate(34, achievementPandaCount100, achievementPandaCount1000, achievementPandaCount10000, 102);
+			AnimalAchievementTabUpdate(35, achievementAnimal35Count100, achievementAnimal35Count1000, achievementAnimal35Count10000, 127);
+			AnimalAchievementTabUpdate(36, achievementAnimal36Count100, achievementAnimal36Count1000, achievementAnimal36Count10000, 130);
+			AnimalAchievementTabUpdate(37, achievementAnimal37Count100, achievementAnimal37Count1000, achievementAnimal37Count10000, 133);
+			AnimalAchievementTabUpdate(38, achievementAnimal38Count100, achievementAnimal38Count1000, achievementAnimal38Count10000, 185);
+			AnimalAchievementTabUpdate(39, achievementAnimal39Count100, achievementAnimal39Count1000, achievementAnimal39Count10000, 188);
+			yield return achievementRefreshTime2;
+		}
+	}
+
+	// One species of the animals tab. As on the goals tab, stars are only ever lit here and the
+	// highest tier reached decides the text, bar and badge.
+	void AnimalAchievementTabUpdate(int k, bool count100, bool count1000, bool count10000, int sprite)
+	{
+		// A species shows on the tab once it has been unlocked in any zoo.
+		animalPanel[k].SetActive(stats.animalUnlockedOnce[k]);
+		if (count10000)
+		{
+			star[3 * k + 2].sprite = starBright;
+			star[3 * k + 1].sprite = starBright;
+			star[3 * k].sprite = starBright;
+			animalText[k].text = "Completed";
+			progressBarAnimal[k].value = 1f;
+			animalImage[k].sprite = achievementSprite[sprite + 2];
+		}
+		else if (count1000)
+		{
+			star[3 * k + 1].sprite = starBright;
+			star[3 * k].sprite = starBright;
+			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 10,000";
+			progressBarAnimal[k].value = (float)animal[k].count / 10000f;
+			animalImage[k].sprite = achievementSprite[sprite + 1];
+		}
+		else if (count100)
+		{
+			star[3 * k].sprite = starBright;
+			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 1,000";
+			progressBarAnimal[k].value = (float)animal[k].count / 1000f;
+			animalImage[k].sprite = achievementSprite[sprite];
+		}
+		else
+		{
+			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 100";
+			progressBarAnimal[k].value = (float)animal[k].count / 100f;
+			animalImage[k].sprite = unknownAchievementSprite;
+		}
+	}
 }

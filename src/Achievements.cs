@@ -392,6 +392,29 @@ public partial class Achievements : MonoBehaviour
         }
     }
 
+    // Puts the animals tab back into its unearned look: dark stars, unknown badges, empty bars,
+    // and only the first species on show, as Reset leaves it unlocked alone.
+    public void ResetAchievementPanels()
+    {
+        i = 0;
+        // Three stars per species, 0 to 119.
+        while (i <= 119)
+        {
+            star[i].sprite = starDark;
+            i = i + 1;
+        }
+
+        i = 0;
+        while (i <= 39)
+        {
+            animalImage[i].sprite = unknownAchievementSprite;
+            animalText[i].text = "0 / 100";
+            progressBarAnimal[i].value = 0f;
+            animalPanel[i].SetActive(i == 0);
+            i = i + 1;
+        }
+    }
+
     /// <summary>
     /// Restarts the secondary refresh loop from its beginning instead of starting a second copy
     /// next to the first.
@@ -412,5 +435,17 @@ public partial class Achievements : MonoBehaviour
         // Stops every AchievementsMethod3 that was started by name on this behaviour. If none is
         // running, the call does nothing.
         StopCoroutine("AchievementsMethod3");
+    }
+
+    // The animals tab's own refresh loop, started and stopped by name like AchievementsMethod3.
+    public void AchievementsMethod2Start()
+    {
+        StopCoroutine("AchievementsMethod2");
+        StartCoroutine("AchievementsMethod2");
+    }
+
+    public void AchievementsMethod2Stop()
+    {
+        StopCoroutine("AchievementsMethod2");
     }
 }

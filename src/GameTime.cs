@@ -76,9 +76,10 @@ public class GameTime : MonoBehaviour
         if(timeWarpActiveBool == false)
         {
             currentDate = System.DateTime.Now;
-            // The saved value is the DateTime.ToBinary form written as a string; Convert.ToInt64
-            // throws if the key is missing and the empty default comes back.
-            long oldSysString = System.Convert.ToInt64(PlayerPrefs.GetString("sysString"));
+            // The saved value is the DateTime.ToBinary form written as a string; before the first
+            // save the key is missing (empty default), which counts as no time away.
+            string sysString = PlayerPrefs.GetString("sysString");
+            long oldSysString = sysString == "" ? currentDate.ToBinary() : System.Convert.ToInt64(sysString);
 
             // This local shadows the oldDate field, so the field is never updated here; the same
             // holds for difference below.

@@ -1,0 +1,37 @@
+// Stand-in for Unity Ads (UnityEngine.Advertisements): an ad is always ready and every ad shown
+// finishes at once.
+using System;
+
+namespace UnityEngine.Advertisements
+{
+    public enum ShowResult
+    {
+        Failed,
+        Skipped,
+        Finished
+    }
+
+    public class ShowOptions
+    {
+        public Action<ShowResult> resultCallback;
+    }
+
+    public static class Advertisement
+    {
+        public static bool IsReady()
+        {
+            return true;
+        }
+
+        public static bool IsReady(string placementId)
+        {
+            return true;
+        }
+
+        public static void Show(string placementId, ShowOptions options)
+        {
+            Debug.Log("Ad shown: " + placementId);
+            options?.resultCallback?.Invoke(ShowResult.Finished);
+        }
+    }
+}
