@@ -219,6 +219,16 @@ public class ZooScene
         save.soundMuteButton.isOn = true;
         save.musicMuteButton.isOn = true;
         save.disableCommentsToggle.onValueChanged.AddListener(_ => help.DisableComments());
+
+        // The welcome panel SaveLoad shows is the one UIManager hides.
+        Get<UIManager>().welcomePanel1 = save.welcomeScreenPanel;
+        // The first species is on show from the start: nothing in the code shows it on a new game.
+        save.animal[0].SetActive(true);
+        Get<AnimalUnlock>().animalPanel[0].SetActive(true);
+        // Each "Build X Enclosure" label sits on the cover of species X (there are 39 labels).
+        for (int k = 0; k < 39; k++) ui.animalUnlockName[k] = Get<AnimalUnlock>().animalPanelCover[k].GetComponent<Text>();
+        // The tutorial locks the beetle's upgrade arrow: it is the button of that species' upgrade selector.
+        help.upgradeButton = Components.OfType<AnimalUpgradeSelector>().First().gameObject.AddComponent<Button>();
     }
 
     static Dictionary<string, int> ParseSizes(string spec)

@@ -2171,6 +2171,7 @@ public class Help : MonoBehaviour {
 		buyMultiplier.SetActive (true);
 		upgradeButton.interactable = true;
 		tutorialDecisionClicked = true;
+		animalUnlock.animalPanel [1].SetActive (true);
 
 		tutorialSkipped = true;
 		TutorialCompleted = true;
@@ -2308,8 +2309,8 @@ public class Help : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Last step of the guided part. It unlocks the spider panel and releases the lock that
-	/// StartHelp1 took.
+	/// Last step of the guided part. It unlocks the spider panel, releases the lock that
+	/// StartHelp1 took and starts TutorialEnd, as a load in this state does.
 	/// </summary>
 	public void TutorialButton2Function()
 	{
@@ -2320,6 +2321,7 @@ public class Help : MonoBehaviour {
 		Tutorial3Complete = true;
 		helpActive = false;
 		textBox1.SetActive (false);
+		TutorialEndStart ();
 	}
 
 	public void TutorialEndStart()
