@@ -12,7 +12,9 @@ public class LateGameTests
     {
         var scene = Play.Start();
         var trader = scene.Get<Trader>();
-        Play.Type("call Help.StartGameNoTutorial");
+        Play.Type("call Help.StartGameNoTutorial", "call Trader.openTradePost");
+        Assert.False(trader.tradeActive1 || Trader.tradePostOpen);
+        Assert.Equal(150f, Money.cash);
         Code("0132");
         Play.Type("call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal",
             "call BuyMultiplier[2].BuyMultiplierButton");
@@ -141,8 +143,8 @@ public class LateGameTests
         Assert.True(challenge.challengeActiveBool);
         Assert.Equal(2, Stats.zoosSold);
         Code("0952");
-        Play.Type("wait 2");
-        Assert.False(challenge.challengeRewardReady);
+        Play.Type("wait 2", "call Stats.SellZooCalc");
+        Assert.False(challenge.challengeRewardReady || scene.Get<Stats>().sellZooButton.interactable);
 
         Play.Type("set Challenge.challengeEndTime 1", "wait 2");
         Assert.True(challenge.challengeRewardReady && !challenge.challengeActiveBool);
