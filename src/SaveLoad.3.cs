@@ -16,9 +16,10 @@ public partial class SaveLoad : MonoBehaviour {
     public void Load()
     {
         //Create a routine to work with binary
+        FileStream file = null;
         try{
             BinaryFormatter binary = new BinaryFormatter();
-            FileStream file = File.Open(saveLocation, FileMode.Open);
+            file = File.Open(saveLocation, FileMode.Open);
             //Intantize saved player data upon deserialization as (recieve it from file) (can be int or string not just float)
             PlayerData playerData = (PlayerData)binary.Deserialize(file);
 
@@ -1275,6 +1276,8 @@ public partial class SaveLoad : MonoBehaviour {
         }
         catch
         {
+            // A load that failed before its Close leaves the file open, and the next Save to it would fail.
+            if (file != null) file.Close();
             Debug.LogWarning("Load Exception Error, Attempting to load backup");
             if (loadingBackupBool == false)
             {
