@@ -22,7 +22,7 @@ public class AchievementTests
     {
         var scene = Play.Start();
         var a = scene.Get<Achievements>();
-        Play.Type("call UIManager.ClickOffFunction", "call Help.StartGameNoTutorial", "set Achievements.achievementCount 9", "call BuySell[0].cheat",
+        Play.Type("call Help.StartGameNoTutorial", "set Achievements.achievementCount 9", "call BuySell[0].cheat",
             "call BuyMultiplier[2].BuyMultiplierButton", "call BuySell[0].Buy");
         Assert.Equal(1, PopUps(a, 60));
         Assert.Equal(10, Achievements.achievementCount);
@@ -42,7 +42,6 @@ public class AchievementTests
         Assert.Equal(3, Money.science);
         Assert.Equal("Rewards: 0", a.achievementRewardButtonDisplay.text);
         Assert.False(a.rewardButton.interactable);
-        Play.Type("call UIManager.ClickOffFunction");
     }
 
     [Fact]

@@ -6,7 +6,6 @@ public class CthulhuTests
     static ZooScene StartWithCthulhu()
     {
         var scene = Play.Start();
-        Stats.sacrificeToggleOn = false;
         Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].cheat6", "call Build[21].improvement20", "wait 10",
             "call Help.RoboMonkeyOK", "call Help.RoboMonkeyOK", "call Help.RoboMonkeyOK", "wait 20",
             "call Help.CthulhuOKButtonClick", "wait 7", "call BuySell[0].cheat", "call BuyMultiplier[2].BuyMultiplierButton");

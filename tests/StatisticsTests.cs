@@ -8,7 +8,7 @@ public class StatisticsTests
         var scene = Play.Start();
         var stats = scene.Get<Stats>();
         var ui = scene.Get<UIManager>();
-        Play.Type("call UIManager.ClickOffFunction", "call Help.StartGameNoTutorial", "call BuySell[0].Buy", "call BuySell[0].Buy", "wait 60",
+        Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].Buy", "call BuySell[0].Buy", "wait 60",
             "call UIManager.StatsOpen");
         Assert.True(ui.statsPanel1.activeSelf);
         Assert.Equal("Animals Bought: 2", stats.animalsBoughtDisplay.text);
@@ -27,6 +27,5 @@ public class StatisticsTests
         Assert.True(ui.legacyPanel.activeSelf);
         Assert.Equal("Zoos Sold: 1", stats.zoosSoldDisplay.text);
         Assert.Equal("Animals Bought: 0", stats.animalsBoughtDisplay.text);
-        Play.Type("call UIManager.ClickOffFunction");
     }
 }

@@ -3,7 +3,6 @@
 // StandInStore.CompletePurchase makes it process one.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace UnityEngine.Purchasing
 {
@@ -152,23 +151,7 @@ namespace UnityEngine.Purchasing
             if (listener == null) throw new InvalidOperationException("The store has not been initialised");
             Product product = controller.products.WithID(productId);
             if (product == null) throw new ArgumentException("Unknown product: " + productId);
-            return Listener().ProcessPurchase(new PurchaseEventArgs(product));
-        }
-
-        // A later scene in the same process (tests): the game keeps the controller in a static and
-        // does not initialise again, so the store initialises that scene's listener itself.
-        static IStoreListener Listener()
-        {
-            if (listener is MonoBehaviour b && !EngineLoop.Behaviours.Contains(b))
-            {
-                IStoreListener current = EngineLoop.Behaviours.OfType<IStoreListener>().FirstOrDefault();
-                if (current != null)
-                {
-                    listener = current;
-                    listener.OnInitialized(controller, new ExtensionProvider());
-                }
-            }
-            return listener;
+            return listener.ProcessPurchase(new PurchaseEventArgs(product));
         }
 
         class StoreController : IStoreController
@@ -178,7 +161,7 @@ namespace UnityEngine.Purchasing
             public void InitiatePurchase(Product product)
             {
                 Debug.Log("Store: purchase of " + product.definition.id + " declined");
-                Listener().OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
+                listener.OnPurchaseFailed(product, PurchaseFailureReason.PaymentDeclined);
             }
         }
 
