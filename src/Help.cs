@@ -4362,7 +4362,7 @@ public class Help : MonoBehaviour {
 		helpActive = false;
 		textBox12Button.interactable= true;
 		textBox12.SetActive (false);
-		stats.NotificationsNoAnalytic ();
+		stats.NotificationsYesAnalytic ();
 
 	}
 
