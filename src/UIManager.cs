@@ -799,6 +799,7 @@ public class UIManager : MonoBehaviour
         if (statuePanelOpen == true)
         {
             StatuePanelClose();
+            backButtonBool = false;
         }
         else if (improvementsOpen == true)
         {
@@ -898,6 +899,7 @@ public class UIManager : MonoBehaviour
         else if (challengeBadgePanelOpen == true)
         {
             ChallengeBadgePanelClose();
+            backButtonBool = false;
         }
         else if (animalSummaryOpen == true)
         {
@@ -924,6 +926,7 @@ public class UIManager : MonoBehaviour
         else if (rareAnimalDetailPanelOpen == true)
         {
             RareAnimalDetailPanelClose();
+            backButtonBool = false;
         }
         else if (permanentUpgradesOpen == true)
         {
@@ -966,18 +969,22 @@ public class UIManager : MonoBehaviour
         else if (challengePrizeDetailsPanelOpen)
         {
             ChallengePrizeDetailPanelClose();
+            backButtonBool = false;
         }
         else if(challengeStartAreYouSureOpen)
         {
             ChallengeStartAreYouSureClose();
+            backButtonBool = false;
         }
         else if(challengeProgressPanelOpen)
         {
             ChallengeProgressPanelClose();
+            backButtonBool = false;
         }
         else if(challengeStartPanelOpen)
         {
             ChallengeStartPanelClose();
+            backButtonBool = false;
         }
         else if(backButtonBool == true)
         {

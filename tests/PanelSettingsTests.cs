@@ -50,4 +50,16 @@ public class PanelSettingsTests
         Play.Type("touch 100 100 -100 -100 1100 1100 800 800");
         Assert.Equal(3.5f, zoom.localScale.x, 3);
     }
+
+    [Fact]
+    public void BackKeyOnRareAnimalDetailThenAPanelTapDoesNotQuit()
+    {
+        var scene = Play.Start();
+        for (int i = 0; i < 30; i++) Play.Type("call UIManager.ClickOffFunction"); // panels other tests left flagged open
+        Play.Type("call Help.StartGameNoTutorial", "call UIManager.RareAnimalDetailPanelOpen", "key escape");
+        Assert.False(scene.Get<UIManager>().rareAnimalDetailPanel.activeSelf);
+        Play.Type("call UIManager.ImprovementsOpen");
+        Assert.False(EngineLoop.QuitRequested);
+        Assert.True(scene.Get<UIManager>().improvementPanel1.activeSelf);
+    }
 }
