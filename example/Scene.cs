@@ -212,6 +212,8 @@ public class ZooScene
         Array.Copy(StatueColors, Get<Events>().statueColor, 6);
         Get<PinchZoom>().orthoZoomSpeed = 0.01f;
         Get<GameTime>().textColorChanger = (TextColorChanger[])colorChangers.Clone();
+        // The idle panel GameTime shows is the one UIManager hides and Reset closes.
+        Get<UIManager>().idlePanel1 = Get<SaveLoad>().idlePanel = Get<GameTime>().idlePanel;
 
         // Sound and music on; AudioUnit listens to those two toggles itself (Awake).
         var save = Get<SaveLoad>();

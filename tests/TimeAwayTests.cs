@@ -18,6 +18,9 @@ public class TimeAwayTests
         Assert.Equal(cash + gameTime.visitorIdleIncome, Money.cash, 2);
         Assert.Equal("You were gone for 16 minutes earning", gameTime.idleTimeDisplay.text);
         Assert.True(gameTime.idlePanel.activeSelf);
+        for (int i = 0; i < 30 && UIManager.welcomeBackPanelOpen; i++) Play.Type("key escape");
+        Play.Type("wait 1");
+        Assert.False(gameTime.idlePanel.activeSelf);
 
         EngineLoop.Send("OnApplicationQuit");
         Play.Type("set PlayerPrefs.sysString 100000");
