@@ -113,7 +113,7 @@ public class ZooScene
         for (int j = 0; j < 23; j++)
         {
             var go = new GameObject(BuildNames[j]);
-            go.AddComponent<Button>().interactable = true;
+            go.AddComponent<Button>().interactable = false; // only the refresh loop (Build.UpdateOnce / UIUpdate) enables a revealed row
             var b = Builds[j] = (Build)Add(typeof(Build), go, -1);
             b.upgradeName = BuildNames[j];
             b.cost = BuildCosts[j];
@@ -212,6 +212,12 @@ public class ZooScene
         Array.Copy(StatueColors, Get<Events>().statueColor, 6);
         Get<PinchZoom>().orthoZoomSpeed = 0.01f;
         Get<GameTime>().textColorChanger = (TextColorChanger[])colorChangers.Clone();
+        var boosts = Get<Boosts>(); // the boost prices BoostUIUpdate gives a new zoo (nothing bought yet)
+        boosts.visitorBoostCost = 10;
+        boosts.birthRateBoostCost = 5;
+        boosts.animalDonationBoostCost = 20;
+        boosts.cashWindfallCost = 30;
+        boosts.timeWarpCost = 15;
 
         // Sound and music on; AudioUnit listens to those two toggles itself (Awake).
         var save = Get<SaveLoad>();

@@ -581,7 +581,7 @@ public class Events : MonoBehaviour
         }
     }
     /// <summary>
-    /// Puts both event values back to 1 and hides the boost labels after 2 minutes. It checks every
+    /// Puts both event values back to 0 and hides the boost labels after 2 minutes. It checks every
     /// 15 s, so the boost can last up to about 15 s longer.
     /// </summary>
     public IEnumerator EventTimer()
@@ -590,8 +590,8 @@ public class Events : MonoBehaviour
         {
             if (DateTime.Now > eventStartTime.AddMinutes(2))
             {
-                animal[randomAnimal].birthRateEventBoost = 1;
-                animal[randomAnimal].deathRateEventBoost = 1;
+                animal[randomAnimal].birthRateEventBoost = 0;
+                animal[randomAnimal].deathRateEventBoost = 0;
 
                 animal[randomAnimal].birthBoostText.SetActive(false);
                 animal[randomAnimal].deathBoostText.SetActive(false);
