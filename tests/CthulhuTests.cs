@@ -2,12 +2,11 @@ using Xunit;
 
 public class CthulhuTests
 {
-    // The robo-monkey story ends and Cthulhu hatches, as the player reaches it.
+    // The Cthulhu story starts as the end of the monkey apocalypse starts it, and Cthulhu hatches.
     static ZooScene StartWithCthulhu()
     {
         var scene = Play.Start();
-        Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].cheat6", "call Build[21].improvement20", "wait 10",
-            "call Help.RoboMonkeyOK", "call Help.RoboMonkeyOK", "call Help.RoboMonkeyOK", "wait 20",
+        Play.Type("call Help.StartGameNoTutorial", "call Help.ManualStartCthulhuComments", "wait 14",
             "call Help.CthulhuOKButtonClick", "wait 7", "call BuySell[0].cheat", "call BuyMultiplier[2].BuyMultiplierButton");
         Assert.True(scene.Get<Stats>().cthulhuActive);
         return scene;
