@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 public class HelpCommentTests
@@ -43,11 +41,6 @@ public class HelpCommentTests
     {
         Play.Start();
         Play.Type("call Help.StartGameNoTutorial", "wait 6", "call Help.NotificationMessageStart", "wait 9");
-        var log = new StringWriter();
-        var stdout = Console.Out;
-        Console.SetOut(log);
-        try { Play.Type("call Help.NotificationYes"); }
-        finally { Console.SetOut(stdout); }
-        Assert.Contains("Analytics event: Notifications Yes", log.ToString());
+        Assert.Contains("Analytics event: Notifications Yes", Play.Logged("call Help.NotificationYes"));
     }
 }

@@ -31,4 +31,17 @@ static class Play
     {
         foreach (var line in lines) Program.Execute(line);
     }
+
+    // What the game logs while it runs.
+    public static string Output(Action run)
+    {
+        var old = Console.Out;
+        var log = new StringWriter();
+        Console.SetOut(log);
+        try { run(); }
+        finally { Console.SetOut(old); }
+        return log.ToString();
+    }
+
+    public static string Logged(params string[] lines) => Output(() => Type(lines));
 }

@@ -10,18 +10,6 @@ using Xunit;
 // Jobs 21-25: purchases, Google Play, notifications and Firebase, codes and debug buttons, beta reward and links.
 public class ServicesTests
 {
-    static string Output(Action run)
-    {
-        var old = Console.Out;
-        var log = new StringWriter();
-        Console.SetOut(log);
-        try { run(); }
-        finally { Console.SetOut(old); }
-        return log.ToString();
-    }
-
-    static string Typed(params string[] lines) => Output(() => Play.Type(lines));
-
     [Fact]
     public void PurchasesAreDeclinedAndPayOnlyWhenTheStoreCompletesThem()
     {
@@ -29,7 +17,7 @@ public class ServicesTests
         var rare = scene.Get<RareAnimals>();
         var stats = scene.Get<Stats>();
         Play.Type("call Help.StartGameNoTutorial");
-        string log = Typed("call Purchaser.BuyConsumable1", "call Purchaser.BuyConsumable2", "call Purchaser.BuyConsumable3",
+        string log = Play.Logged("call Purchaser.BuyConsumable1", "call Purchaser.BuyConsumable2", "call Purchaser.BuyConsumable3",
             "call Purchaser.BuyConsumable4", "call Purchaser.BuyNonConsumable1", "call Purchaser.BuyNonConsumable2",
             "call Purchaser.BuyNonConsumable3", "call Purchaser.RestorePurchases");
         Assert.Equal(7, log.Split("OnPurchaseFailed: FAIL").Length - 1);
@@ -37,7 +25,7 @@ public class ServicesTests
         Assert.Equal(0, Money.science);
         Assert.False(rare.animalUnlockedBool[18] || rare.animalUnlockedBool[19] || stats.adsDisablePurchase);
 
-        log = Output(() =>
+        log = Play.Output(() =>
         {
             foreach (var id in new[] { "gempurchase1", "gempurchase2", "gempurchase3", "gempurchase4" })
                 Assert.Equal(PurchaseProcessingResult.Complete, StandInStore.CompletePurchase(id));
@@ -64,13 +52,13 @@ public class ServicesTests
         Assert.Equal("Signed in as: Player", save.authStatus.text);
         Assert.Equal("Sign Out", save.signInButtonText.text);
         Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].cheat4", "call OpenZoo.OpenZooFunction", "wait 5");
-        Assert.Contains("Play Games achievements: ACHIEVEMENT_ID_VISITORS_IN_ZOO", Typed("call Achievements.ShowAchievements"));
+        Assert.Contains("Play Games achievements: ACHIEVEMENT_ID_VISITORS_IN_ZOO", Play.Logged("call Achievements.ShowAchievements"));
 
         Play.Type("call UIManager.SettingsOpen", "call UIManager.GooglePlayPanelOpen", "call SaveLoad.SignIn", "wait 2");
         Assert.Equal("Not signed in", save.authStatus.text);
         Assert.Equal("Sign In", save.signInButtonText.text);
         Assert.False(scene.Get<UIManager>().googlePlayAchievementsButton.interactable);
-        Assert.Contains("Cannot show Achievements, not logged in", Typed("call Achievements.ShowAchievements"));
+        Assert.Contains("Cannot show Achievements, not logged in", Play.Logged("call Achievements.ShowAchievements"));
 
         EngineLoop.Send("OnApplicationQuit");
         scene = Play.Start(folder);
@@ -90,7 +78,7 @@ public class ServicesTests
         Play.Type("resume");
         Assert.Empty(UTNotifications.Manager.Instance.Scheduled);
 
-        string log = Output(() => { FirebaseMessaging.DeliverToken("token-1"); FirebaseMessaging.DeliverMessage("sender-1"); });
+        string log = Play.Output(() => { FirebaseMessaging.DeliverToken("token-1"); FirebaseMessaging.DeliverMessage("sender-1"); });
         Assert.Contains("Received Registration Token: token-1", log);
         Assert.Contains("Received a new message from: sender-1", log);
     }
@@ -147,7 +135,7 @@ public class ServicesTests
         Play.Type("call SaveLoad.BetaRewardClaim");
         Assert.Equal(gems + 50, Money.science);
         Assert.True(save.betaRatePanel.activeSelf);
-        string log = Typed("call SaveLoad.BetaReviewFunction", "call SaveLoad.RedditLink", "call Help.RateYesFunctionStart", "wait 3");
+        string log = Play.Logged("call SaveLoad.BetaReviewFunction", "call SaveLoad.RedditLink", "call Help.RateYesFunctionStart", "wait 3");
         Assert.Equal(2, log.Split("OpenURL: market://details?id=").Length - 1);
         Assert.Contains("OpenURL: https://www.reddit.com/r/", log);
         EngineLoop.Send("OnApplicationQuit");
