@@ -32,10 +32,12 @@ public static class Program
     }
 
     // Builds the scene in that folder and starts it: Awake, OnEnable, Start, then one frame.
+    static ZooScene scene;
+
     public static ZooScene Start(string folder)
     {
         System.IO.Directory.CreateDirectory(folder);
-        var scene = ZooScene.Create(folder);
+        scene = ZooScene.Create(folder);
         EngineLoop.Begin();
         EngineLoop.Run(EngineLoop.FrameSeconds);
         return scene;
@@ -53,6 +55,7 @@ public static class Program
             case "wait": EngineLoop.Run(float.Parse(arg, Inv)); break;
             case "show": Console.WriteLine(arg + " = " + Format(Resolve(arg, out _, out _, out _))); break;
             case "set": Set(arg, string.Join(" ", w.Skip(2))); break;
+            case "message": Firebase.Messaging.FirebaseMessaging.DeliverMessage(arg); break;
             case "pause": EngineLoop.Send("OnApplicationPause", true); break;
             case "resume": EngineLoop.Send("OnApplicationPause", false); break;
             case "key":
@@ -82,6 +85,12 @@ public static class Program
         var m = type.GetMethod(path.Substring(dot + 1), BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static, null, Type.EmptyTypes, null)
             ?? throw new HostError("no public method " + path.Substring(dot + 1) + "() on " + type.Name);
         var button = (target as Component)?.gameObject.GetComponent<Button>();
+        if (scene.Taps.TryGetValue(type.Name + "." + m.Name, out var fires))
+        {
+            button = fires();
+            if (button == null) { Console.WriteLine("(no button fires this: nothing happens)"); return; }
+            if (!button.gameObject.activeSelf) { Console.WriteLine("(button not shown: nothing happens)"); return; }
+        }
         if (button != null && !button.interactable) { Console.WriteLine("(button not interactable: nothing happens)"); return; }
         try { m.Invoke(m.IsStatic ? null : target, null); }
         catch (TargetInvocationException e) { Console.WriteLine("Exception: " + e.InnerException); }

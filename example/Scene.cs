@@ -65,6 +65,10 @@ public class ZooScene
 
     public T Get<T>() where T : MonoBehaviour => (T)single[typeof(T)];
 
+    // Unity's onClick wiring of the handlers that a button elsewhere guards: "Class.Method" to the button that fires
+    // it (null: no button does). The game's refresh code switches these buttons on and off, or shows and hides them.
+    public readonly Dictionary<string, Func<Button>> Taps = new Dictionary<string, Func<Button>>();
+
     public static ZooScene Create(string dataFolder)
     {
         CultureInfo.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
@@ -228,15 +232,64 @@ public class ZooScene
         save.musicMuteButton.isOn = true;
         save.disableCommentsToggle.onValueChanged.AddListener(_ => help.DisableComments());
 
-        // The welcome panel SaveLoad shows is the one UIManager hides.
-        Get<UIManager>().welcomePanel1 = save.welcomeScreenPanel;
+        // The welcome panel SaveLoad shows is the one UIManager hides; so are the gift panels Events shows, the improvement
+        // panel OpenZoo shows and the rare animal pick panel RareAnimals shows.
+        var uim = Get<UIManager>();
+        var events = Get<Events>();
+        uim.welcomePanel1 = save.welcomeScreenPanel;
+        uim.dailyGiftPanel1 = events.dailyGiftPanel;
+        uim.freeGiftAdPanel1 = events.freeGiftPanelAd;
+        uim.freeGiftPanel1 = events.freeGiftPanel;
+        uim.improvementPanel1 = Get<OpenZoo>().improvementPanel;
+        uim.pickRareAnimalPanel = Get<RareAnimals>().pickRareAnimalPanelObject;
         // The first species is on show from the start: nothing in the code shows it on a new game.
         save.animal[0].SetActive(true);
         Get<AnimalUnlock>().animalPanel[0].SetActive(true);
         // Each "Build X Enclosure" label sits on the cover of species X (there are 39 labels).
         for (int k = 0; k < 39; k++) ui.animalUnlockName[k] = Get<AnimalUnlock>().animalPanelCover[k].GetComponent<Text>();
+        // Covers 1-39 are on show in the scene; a load hides those of the owned species.
+        for (int k = 1; k < 40; k++) Get<AnimalUnlock>().animalPanelCover[k].SetActive(true);
         // The tutorial locks the beetle's upgrade arrow: it is the button of that species' upgrade selector.
         help.upgradeButton = Components.OfType<AnimalUpgradeSelector>().First().gameObject.AddComponent<Button>();
+        WireTaps();
+    }
+
+    void WireTaps()
+    {
+        var boosts = Get<Boosts>();
+        var rare = Get<RareAnimals>();
+        var trader = Get<Trader>();
+        var stats = Get<Stats>();
+        var achievements = Get<Achievements>();
+        var save = Get<SaveLoad>();
+        var uim = Get<UIManager>();
+        Func<Button> challengeStart = () => Get<Challenge>().challengeStartUpperButtonObject.GetComponent<Button>();
+        var fires = new Dictionary<string, Button> {
+            ["Boosts.VisitorsBoost"] = boosts.boost2, ["Boosts.AnimalBoost"] = boosts.boost3, ["Boosts.AnimalDonation"] = boosts.boost4,
+            ["Boosts.CashWindfall"] = boosts.boost5, ["Boosts.TimeWarpStart"] = boosts.boost6,
+            ["RareAnimals.RareAnimalsReroll"] = rare.rerollButton, ["RareAnimals.IncreaseMaxRareAnimalNumber"] = rare.increaseMaxRareAnimalsButton,
+            ["Trader.MoneyReward1"] = trader.cashButton1, ["Trader.MoneyReward2"] = trader.cashButton2, ["Trader.MoneyReward3"] = trader.cashButton3,
+            ["Trader.ScienceReward1"] = trader.scienceButton1, ["Trader.ScienceReward2"] = trader.scienceButton2,
+            ["Trader.ScienceReward3"] = trader.scienceButton3, ["Trader.UnlockTrade2"] = trader.tradeUnlock2Button,
+            ["Trader.UnlockTrade3"] = trader.tradeUnlock3Button,
+            ["SaveLoad.SellZoo"] = stats.sellZooButton, ["Stats.TradeGemsForFossils"] = stats.tradeGemsForFossilsButton,
+            ["Stats.CthulhuLevelUp"] = stats.CthulhuLevelUpButton, ["Stats.CthulhuGemClaim"] = stats.CthulhuGemClaimButton,
+            ["Achievements.AchievementRewardSetup"] = achievements.rewardButton, ["Achievements.AchievementRewardClaim"] = achievements.rewardButton,
+            ["SaveLoad.LoadBackupSave"] = save.backupSaveButton, ["OpenZoo.OpenZooFunction"] = uim.openZooButton,
+            ["Trader.openTradePost"] = uim.openTradePostButton, ["UIManager.StatsSwitchToPastZoos"] = uim.statsPastZoosButton };
+        for (int i = 0; i < 20; i++) fires["RareAnimals.AnimalUpgrade" + i] = rare.upgradeButton[i];
+        // Off until the game's refresh code enables them, when their panel opens.
+        foreach (var b in fires.Values.Concat(rare.pickRareAnimalPurchaseButton)) b.interactable = false;
+        foreach (var (handler, button) in fires) Taps[handler] = () => button;
+
+        string[] bottom = { "AnimalSummaryOpen", "ImprovementsOpen", "BoostsOpen", "PermanentUpgradesOpen", "TraderOpen", "ImprovementsSignOpen", "TraderSignOpen" };
+        for (int i = 0; i < 7; i++) { var b = uim.bottomPanelButton[i]; Taps["UIManager." + bottom[i]] = () => b; }
+        Taps["Achievements.ShowAchievements"] = () => uim.googlePlayAchievementsButton;
+        Taps["RareAnimals.PurchaseRareAnimal"] = () => rare.pickRareAnimalPurchaseButton.ElementAtOrDefault(IntSelect.rareAnimalInt);
+        Taps["UIManager.ChallengeStartPanelOpen"] = Taps["Challenge.StartChallenge"] = challengeStart;
+        Taps["Events.DailyGiftFunction"] = () => Get<Events>().dailyGiftPanel.GetComponent<Button>();
+        // The store's rewards: only a purchase (Purchaser.ProcessPurchase) or the game's own codes reach them.
+        Taps["RareAnimals.UnlockTrex"] = Taps["RareAnimals.UnlockRareIAP"] = Taps["Stats.DisableAds"] = () => null;
     }
 
     static Dictionary<string, int> ParseSizes(string spec)

@@ -116,6 +116,7 @@ public class ItemManager : MonoBehaviour
     {
         SpeedControl.gameSpeed = 1;
         MatingSpeedCalc();
+        StopCoroutine("MyMethod");
         StartCoroutine("MyMethod");
         uiUpdates.BirthRateUpdate();
         uiUpdates.DeathRateUpdate();

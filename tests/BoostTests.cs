@@ -7,7 +7,7 @@ public class BoostTests
     {
         var scene = Play.Start();
         var boosts = scene.Get<Boosts>();
-        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call OpenZoo.OpenZooFunction",
+        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction",
             "call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal",
             "set Stats.inputFieldText 1130", "call Stats.InputFieldCheck", "call UIManager.BoostsOpen",
             "call Boosts.VisitorsBoost", "call Boosts.AnimalBoost", "call UnityAds.ShowRewardedAd", "call Boosts.AnimalDonation");
@@ -39,13 +39,19 @@ public class BoostTests
     {
         var scene = Play.Start();
         var boosts = scene.Get<Boosts>();
-        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call OpenZoo.OpenZooFunction",
+        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction",
             "call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal", "call AnimalUnlock.UnlockAnimal",
-            "call Boosts.VisitorsBoost", "call Boosts.AnimalBoost", "call Boosts.AnimalDonation", "call Boosts.CashWindfall", "call UIManager.BoostsOpen");
+            "call Boosts.VisitorsBoost", "call Boosts.AnimalBoost", "call Boosts.AnimalDonation", "call Boosts.CashWindfall", "call UIManager.BoostsOpen",
+            "call Boosts.TimeWarpStart");
         Assert.Equal(0, Money.science);
+        Assert.False(boosts.timeWarpObject.activeSelf);
         Assert.False(Boosts.visitorBoostActive || Boosts.animalBoostActive || boosts.cashWindfallActiveBool);
         Assert.Equal(0, scene.Animals[0].count);
         Assert.Equal(1f, Visitors.visitorsBoost);
         Assert.False(boosts.boost6.interactable); // the time warp's only guard
+
+        Play.Type("set Stats.inputFieldText 1130", "call Stats.InputFieldCheck", "call UIManager.BoostsOpen", "call UIManager.BoostsOpen",
+            "call Boosts.TimeWarpStart");
+        Assert.Equal(100 - 15, Money.science);
     }
 }

@@ -88,6 +88,15 @@ public class EarlyGameTests
     }
 
     [Fact]
+    public void EachOwnedSpeciesBreedsInOneLoopAfterAStart()
+    {
+        var beetle = Play.Start().Animals[0];
+        // A birth nearly every roll: the count of births is the count of rolls, one each matingSpeed (0.36 s).
+        Play.Type("set ItemManager[0].maxCount 1000000000", "set ItemManager[0].count 100000000", "call UIUpdates.BirthRateUpdate", "wait 36");
+        Assert.InRange(beetle.animalsBorn, 90, 101);
+    }
+
+    [Fact]
     public void UnlockingTheSpiderPaysAndOffersTheFrogUpToTheLastSpecies()
     {
         var scene = Play.Start();
@@ -151,10 +160,10 @@ public class EarlyGameTests
     {
         string folder = Play.NewFolder();
         var scene = Play.Start(folder);
-        Play.Type("call Help.StartGameNoTutorial", "call OpenZoo.OpenZooFunction");
+        Play.Type("call Help.StartGameNoTutorial", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction");
         Assert.Equal((false, 150f), (OpenZoo.zooIsOpen, Money.cash));
         Money.cash = 600;
-        Play.Type("call OpenZoo.OpenZooFunction");
+        Play.Type("wait 1", "call OpenZoo.OpenZooFunction");
         Assert.Equal((true, 100f), (OpenZoo.zooIsOpen, Money.cash));
         Assert.Equal(("1", " ($ 0.10 /sec)"), (scene.Get<Visitors>().VisitorsDisplay.text, scene.Get<Visitors>().VisitorsDisplay2.text));
         Play.Type("wait 10");

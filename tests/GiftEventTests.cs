@@ -5,7 +5,7 @@ public class GiftEventTests
     static ZooScene Zoo(int species)
     {
         var scene = Play.Start();
-        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call OpenZoo.OpenZooFunction");
+        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0132", "call Stats.InputFieldCheck", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction");
         for (int k = 1; k < species; k++) Play.Type("call AnimalUnlock.UnlockAnimal");
         return scene;
     }
@@ -16,8 +16,9 @@ public class GiftEventTests
         var events = Zoo(3).Get<Events>();
         Play.Type("set Events.eventDailyGiftStartTime 90000", "wait 10");
         Assert.True(events.dailyGiftPanel.activeSelf);
-        Play.Type("call Events.DailyGiftFunction");
-        Assert.Equal(5, Money.science);
+        Play.Type("call Events.DailyGiftFunction", "call UIManager.panelIsHiddenTrue11", "wait 1", "call Events.DailyGiftFunction");
+        Assert.Equal(5, Money.science); // paid once: the panel and its button are gone
+        Assert.False(events.dailyGiftPanel.activeSelf);
 
         Play.Type("set Events.eventFreeGiftStartTime 1600", "wait 3000");
         Assert.True(events.freeGiftPanel.activeSelf);

@@ -13,7 +13,7 @@ public class HelpCommentTests
         Play.Type("set SaveLoad.disableCommentsToggle false", "wait 12");
         Assert.StartsWith("We've been hard at work here.", help.helpDisplaySmall.text);
 
-        Play.Type("wait 10", "call OpenZoo.OpenZooFunction", "call Help.HelpClose", "wait 2", "call Build[0].PurchaseBathroom", "wait 1", "call Build[1].PurchaseDrinks", "call Build[1].PurchaseDrinks", "call Build[1].PurchaseDrinks",
+        Play.Type("wait 10", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction", "call Help.HelpClose", "wait 2", "call Build[0].PurchaseBathroom", "wait 1", "call Build[1].PurchaseDrinks", "call Build[1].PurchaseDrinks", "call Build[1].PurchaseDrinks",
             "call Build[1].PurchaseDrinks", "set Help.nextCommentTime 400", "wait 30");
         Assert.True(help.buttonDrinkGreen.activeSelf);
         Play.Type("call Help.StartPickGreenDrink", "wait 7");

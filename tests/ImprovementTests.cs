@@ -11,7 +11,7 @@ public class ImprovementTests
     public void EachImprovementInTurnPaysRaisesAndRevealsTheNext()
     {
         var scene = Play.Start();
-        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0222", "call Stats.InputFieldCheck", "call OpenZoo.OpenZooFunction");
+        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0222", "call Stats.InputFieldCheck", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction");
         for (int j = 0; j < 23; j++)
         {
             var b = scene.Builds[j];
@@ -48,7 +48,7 @@ public class ImprovementTests
     {
         var scene = Play.Start();
         var help = scene.Get<Help>();
-        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0222", "call Stats.InputFieldCheck", "call OpenZoo.OpenZooFunction");
+        Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0222", "call Stats.InputFieldCheck", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction");
         for (int j = 0; j <= 19; j++) Play.Type("call Build[" + j + "]." + Purchase[j]);
         Assert.Equal(3f, Visitors.visitorIncomeMultiplier);
         Story(help, () => help.monkeyApocalypse);

@@ -26,7 +26,7 @@ public class LateGameTests
         }
         Play.Type("call UIManager.IsHiddenTrue");
         float cash = Money.cash;
-        Play.Type("call Trader.openTradePost", "wait 1");
+        Play.Type("call UIManager.TraderSignOpen", "call Trader.openTradePost", "wait 1");
         Assert.Equal(cash - 50000f, Money.cash);
         Assert.True(trader.tradeActive1 && trader.cashButton1.interactable);
 
@@ -48,7 +48,7 @@ public class LateGameTests
         Assert.Equal(2, Stats.tradeCount);
 
         Code("0356");
-        Play.Type("call Trader.UnlockTrade2", "call Trader.UnlockTrade3");
+        Play.Type("wait 1", "call Trader.UnlockTrade2", "call Trader.UnlockTrade3");
         Assert.True(trader.trade2Unlocked && trader.trade3Unlocked && trader.tradeActive2 && trader.tradeActive3);
         Play.Type("call AnimalUpgradeSelector[42].TradeCancelSelect");
         Assert.True(!trader.tradeActive3 && trader.tradePanelCover3.activeSelf && trader.tradeActive2);
@@ -70,6 +70,8 @@ public class LateGameTests
         Play.Type("call Stats.Cheat1000Fossils");
         Code("1130");
         Play.Type("call RareAnimals.RareAnimalsReroll");
+        Assert.Equal(100, Money.science); // its button is off until the panel is refreshed
+        Play.Type("call RareAnimals.RareAnimalPickUIUpdate", "call RareAnimals.RareAnimalsReroll");
         Assert.Equal(80, Money.science);
         Assert.Equal(3, rare.pickRareAnimalInt.Distinct().Count());
         int id = rare.pickRareAnimalInt[0];
@@ -107,7 +109,8 @@ public class LateGameTests
         Play.Type("call Help.StartGameNoTutorial", "call Stats.SellZooCalc");
         Assert.False(stats.sellZooButton.interactable);
 
-        Play.Type("call Stats.Cheat1000Fossils", "call IntSelect[2].RareAnimalSelector", "call RareAnimals.PurchaseRareAnimal");
+        Play.Type("call Stats.Cheat1000Fossils", "call RareAnimals.RareAnimalPickUIUpdate", "call IntSelect[2].RareAnimalSelector",
+            "call RareAnimals.PurchaseRareAnimal");
         Code("1130");
         Code("0356");
         Play.Type("call AnimalUnlock.UnlockAnimal", "call BuySell[0].Buy", "call Stats.SellZooCalc");

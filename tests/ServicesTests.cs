@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using CompleteProject;
-using Firebase.Messaging;
 using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.Purchasing;
@@ -19,7 +18,9 @@ public class ServicesTests
         Play.Type("call Help.StartGameNoTutorial");
         string log = Play.Logged("call Purchaser.BuyConsumable1", "call Purchaser.BuyConsumable2", "call Purchaser.BuyConsumable3",
             "call Purchaser.BuyConsumable4", "call Purchaser.BuyNonConsumable1", "call Purchaser.BuyNonConsumable2",
-            "call Purchaser.BuyNonConsumable3", "call Purchaser.RestorePurchases");
+            "call Purchaser.BuyNonConsumable3", "call Purchaser.RestorePurchases",
+            "call RareAnimals.UnlockTrex", "call RareAnimals.UnlockRareIAP", "call Stats.DisableAds");
+        Assert.Equal(3, log.Split("(no button fires this: nothing happens)").Length - 1);
         Assert.Equal(7, log.Split("OnPurchaseFailed: FAIL").Length - 1);
         Assert.Contains("RestorePurchases FAIL. Not supported on this platform. Current = Android", log);
         Assert.Equal(0, Money.science);
@@ -51,14 +52,14 @@ public class ServicesTests
         var save = scene.Get<SaveLoad>();
         Assert.Equal("Signed in as: Player", save.authStatus.text);
         Assert.Equal("Sign Out", save.signInButtonText.text);
-        Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].cheat4", "call OpenZoo.OpenZooFunction", "wait 5");
+        Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].cheat4", "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction", "wait 5");
         Assert.Contains("Play Games achievements: ACHIEVEMENT_ID_VISITORS_IN_ZOO", Play.Logged("call Achievements.ShowAchievements"));
 
         Play.Type("call UIManager.SettingsOpen", "call UIManager.GooglePlayPanelOpen", "call SaveLoad.SignIn", "wait 2");
         Assert.Equal("Not signed in", save.authStatus.text);
         Assert.Equal("Sign In", save.signInButtonText.text);
         Assert.False(scene.Get<UIManager>().googlePlayAchievementsButton.interactable);
-        Assert.Contains("Cannot show Achievements, not logged in", Play.Logged("call Achievements.ShowAchievements"));
+        Assert.Contains("(button not interactable: nothing happens)", Play.Logged("call Achievements.ShowAchievements"));
 
         EngineLoop.Send("OnApplicationQuit");
         scene = Play.Start(folder);
@@ -71,16 +72,14 @@ public class ServicesTests
     [Fact]
     public void LeavingSchedulesTheIdleNotificationAndFirebaseEventsAreLogged()
     {
-        Play.Start();
+        Assert.Matches("Received Registration Token: [0-9a-f]{32}", Play.Output(() => Play.Start()));
         Play.Type("call Help.StartGameNoTutorial", "pause");
         var note = Assert.Single(UTNotifications.Manager.Instance.Scheduled);
         Assert.Equal(Build.maxIdleTime, note.triggerInSeconds);
         Play.Type("resume");
         Assert.Empty(UTNotifications.Manager.Instance.Scheduled);
 
-        string log = Play.Output(() => { FirebaseMessaging.DeliverToken("token-1"); FirebaseMessaging.DeliverMessage("sender-1"); });
-        Assert.Contains("Received Registration Token: token-1", log);
-        Assert.Contains("Received a new message from: sender-1", log);
+        Assert.Contains("Received a new message from: sender-1", Play.Logged("message sender-1"));
     }
 
     [Fact]
@@ -111,6 +110,7 @@ public class ServicesTests
         Assert.True(Stats.weight >= 1000000);
 
         var challenge = scene.Get<Challenge>();
+        challenge.challengeStartUpperButtonObject.SetActive(true); // as the challenge checker shows it
         Play.Type("call Challenge.StartChallenge", "wait 2");
         Assert.True(challenge.challengeActiveBool);
         Play.Type("call Challenge.MoveForward24Hours", "wait 2");

@@ -65,5 +65,7 @@ public class StartTests
         Assert.True(scene.Animals[0].count >= count);
         Assert.True(Money.cash >= cash);
         Assert.False(scene.Get<SaveLoad>().failedToLoadPanel.activeSelf);
+        var unlock = scene.Get<AnimalUnlock>();
+        Assert.True(unlock.animalPanel[1].activeSelf && unlock.animalPanelCover[1].activeSelf); // the Spider is still on offer
     }
 }

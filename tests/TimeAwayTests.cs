@@ -11,7 +11,7 @@ public class TimeAwayTests
         var gameTime = scene.Get<GameTime>();
         Assert.True(gameTime.secondsSinceClose < 1); // no sysString yet: no time away
         Play.Type("call Help.StartGameNoTutorial", "set Stats.inputFieldText 0100", "call Stats.InputFieldCheck",
-            "call OpenZoo.OpenZooFunction", "wait 2", "pause", "set PlayerPrefs.sysString 1000");
+            "call UIManager.ImprovementsSignOpen", "call OpenZoo.OpenZooFunction", "wait 2", "pause", "set PlayerPrefs.sysString 1000");
         float cash = Money.cash;
         Play.Type("resume");
         Assert.Equal(Visitors.incomePerSec * 1000 * 0.55f, gameTime.visitorIdleIncome, 2);

@@ -1,5 +1,6 @@
-// Stand-in for Firebase Cloud Messaging (Firebase.Messaging): nothing arrives by itself; the host
-// or a test delivers a token or a message with DeliverToken / DeliverMessage.
+// Stand-in for Firebase Cloud Messaging (Firebase.Messaging): a subscriber to TokenReceived is handed
+// a registration token of this stand-in's making at once (no later token comes); a message arrives
+// when the host (`message FROM`) delivers it with DeliverMessage.
 using System;
 
 namespace Firebase.Messaging
@@ -31,13 +32,13 @@ namespace Firebase.Messaging
 
     public static class FirebaseMessaging
     {
-        public static event EventHandler<TokenReceivedEventArgs> TokenReceived;
-        public static event EventHandler<MessageReceivedEventArgs> MessageReceived;
-
-        public static void DeliverToken(string token)
+        public static event EventHandler<TokenReceivedEventArgs> TokenReceived
         {
-            TokenReceived?.Invoke(null, new TokenReceivedEventArgs(token));
+            add { value(null, new TokenReceivedEventArgs(Guid.NewGuid().ToString("N"))); }
+            remove { }
         }
+
+        public static event EventHandler<MessageReceivedEventArgs> MessageReceived;
 
         public static void DeliverMessage(string from)
         {
@@ -47,7 +48,6 @@ namespace Firebase.Messaging
         // EngineLoop.Clear: the subscribers of a forgotten scene go too.
         internal static void Forget()
         {
-            TokenReceived = null;
             MessageReceived = null;
         }
     }
