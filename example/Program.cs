@@ -31,9 +31,9 @@ public static class Program
         EngineLoop.Send("OnApplicationQuit");
     }
 
-    // Builds the scene in that folder and starts it: Awake, OnEnable, Start, then one frame.
     static ZooScene scene;
 
+    // Builds the scene in that folder and starts it: Awake, OnEnable, Start, then one frame.
     public static ZooScene Start(string folder)
     {
         System.IO.Directory.CreateDirectory(folder);
