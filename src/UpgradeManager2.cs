@@ -110,11 +110,8 @@ public class UpgradeManager2 : MonoBehaviour
     {
         CalculateAnimalUpgradePrices();
         ItemManager anim = uiUpdates.animal[i];
-        if (Money.cash >= anim.brBoostCost && anim.brBoostLevel < maxBoostLevel)
+        if (Pay(anim.brBoostCost, anim.brBoostLevel < maxBoostLevel))
         {
-            Money.cash -= anim.brBoostCost;
-            Stats.upgradeMoneySpent += anim.brBoostCost;
-            Stats.upgradesPurchased++;
             anim.brBoostLevel++;
             uiUpdates.i = i;
             uiUpdates.BirthRateUpdateSingleAnimal();
@@ -126,11 +123,8 @@ public class UpgradeManager2 : MonoBehaviour
     {
         CalculateAnimalUpgradePrices();
         ItemManager anim = uiUpdates.animal[i];
-        if (Money.cash >= anim.drBoostCost && anim.drBoostLevel < maxBoostLevel)
+        if (Pay(anim.drBoostCost, anim.drBoostLevel < maxBoostLevel))
         {
-            Money.cash -= anim.drBoostCost;
-            Stats.upgradeMoneySpent += anim.drBoostCost;
-            Stats.upgradesPurchased++;
             anim.drBoostLevel++;
             uiUpdates.i = i;
             uiUpdates.DeathRateUpdateSingleAnimal();
@@ -142,11 +136,8 @@ public class UpgradeManager2 : MonoBehaviour
     {
         CalculateAnimalUpgradePrices();
         ItemManager anim = uiUpdates.animal[i];
-        if (Money.cash >= anim.spBoostCost && anim.spBoostLevel < maxBoostLevel)
+        if (Pay(anim.spBoostCost, anim.spBoostLevel < maxBoostLevel))
         {
-            Money.cash -= anim.spBoostCost;
-            Stats.upgradeMoneySpent += anim.spBoostCost;
-            Stats.upgradesPurchased++;
             anim.spBoostLevel++;
             anim.AnimalPriceUpdate();
             UpgradeBought();
@@ -157,16 +148,23 @@ public class UpgradeManager2 : MonoBehaviour
     {
         CalculateAnimalUpgradePrices();
         ItemManager anim = uiUpdates.animal[i];
-        if (Money.cash >= anim.encBoostCost)
+        if (Pay(anim.encBoostCost, true))
         {
-            Money.cash -= anim.encBoostCost;
-            Stats.upgradeMoneySpent += anim.encBoostCost;
-            Stats.upgradesPurchased++;
             anim.encBoostLevel++;
             uiUpdates.i = i;
             uiUpdates.EnclosureUpdateSingleAnimal();
             UpgradeBought();
         }
+    }
+
+    // Pays for an upgrade below its cap and counts it; false when the cash is short or the cap reached.
+    bool Pay(float cost, bool belowCap)
+    {
+        if (Money.cash < cost || !belowCap) return false;
+        Money.cash -= cost;
+        Stats.upgradeMoneySpent += cost;
+        Stats.upgradesPurchased++;
+        return true;
     }
 
     // What every purchase does after its own update: next prices, the upgrade count achievements,
