@@ -109,8 +109,8 @@ public class Boosts : MonoBehaviour {
 		cashWindfallRewardAmount = Stats.totalZooValue*0.30f;
 		cashWindfallDescriptionText.text = "Receive cash equal to 30% of your zoo value ($" + NumberConverter.Instance.GetNumberIntoString(cashWindfallRewardAmount, false, false) + ")";
 		events.freeGift = cashWindfallRewardAmount;
-		// Started by name and never stopped here before restarting, so every call to BoostUIUpdate
-		// adds another copy until CashWindfallUpdateStop is called.
+		// Started by name and stopped first, so every call to BoostUIUpdate keeps one copy.
+		StopCoroutine("CashWindfallUpdate");
 		StartCoroutine("CashWindfallUpdate");
 
 		// The visitor boost can only be bought while the zoo is open and no visitor boost is

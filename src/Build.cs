@@ -601,8 +601,7 @@ public class Build : MonoBehaviour
 		count += 1;
 		benefit = benefit + 3000f;
 
-		// Here the shown benefit grows by 3000 % per level while the multiplier grows by 40.
-		Visitors.visitorsMultiplyBonus = Visitors.visitorsMultiplyBonus + 40f;
+		Visitors.visitorsMultiplyBonus = Visitors.visitorsMultiplyBonus + 30f;
 		Stats.improvementMoneySpent += cost;
 
 		cost = Mathf.Round(baseCost * Mathf.Pow(1.5f, count) * (1 - rareAnimals.currentBenefit[5]));

@@ -514,7 +514,8 @@ public class Events : MonoBehaviour
                         if (randomPercent3 < 70)
                         {
                             //Escaped Animal Start
-                            eventStartTime = DateTime.Now;
+                            // A running birth or death boost keeps its own start time.
+                            if (DateTime.Now > eventStartTime.AddMinutes(2)) eventStartTime = DateTime.Now;
                             EscapeAnimalStartNew();
                         }
                     }
@@ -549,6 +550,8 @@ public class Events : MonoBehaviour
         StartCoroutine(EventTimer());
 
             animal[randomAnimal].birthBoostText.SetActive(true);
+            eventBoostText.SetActive(true);
+            eventNoneText.SetActive(false);
 
             //sets new sprite
             myImageComponent.sprite = boosts.animalSprite[randomAnimal]; //sprites stored in Boosts

@@ -113,9 +113,8 @@ public class GameTime : MonoBehaviour
             {
                 stats.cthulhuGemsAvailable = 0;
             }
-            // The subtraction here uses the production rate rather than timeUntilNextGem, so the
-            // start time moves by rate + (away - rate) seconds, not by whole gem intervals.
-            stats.gemTimeStart = stats.gemTimeStart.AddSeconds(stats.gemProductionRate + Mathf.RoundToInt((float)((secondsSinceClose - stats.gemProductionRate) / stats.gemProductionRate * stats.gemProductionRate)));
+            // The start time moves by one whole gem interval per gem granted above.
+            stats.gemTimeStart = stats.gemTimeStart.AddSeconds(stats.gemProductionRate + Mathf.RoundToInt((float)((secondsSinceClose - stats.timeUntilNextGem.TotalSeconds) / stats.gemProductionRate)) * stats.gemProductionRate);
             stats.timeUntilNextGem = stats.gemTimeStart.AddSeconds(stats.gemProductionRate) - System.DateTime.Now;
         }
         // Skips the reload when the load script has already run it, so CthulhuLoad runs once per
@@ -131,8 +130,9 @@ public class GameTime : MonoBehaviour
         while (i <= Stats.speciesOwned - 1)
         {
             animal[i].MatingSpeedCalc();
-            // A species with zero or one animal neither breeds nor dies while away.
-            if (animal[i].count > 1)
+            // A species with zero or one animal neither breeds nor dies while away, nor does any
+            // species when the time away is negative (a clock set back).
+            if (animal[i].count > 1 && secondsSinceClose > 0)
             {
                 if(animal[i].deathRate < 0)
                 {
@@ -161,8 +161,7 @@ public class GameTime : MonoBehaviour
             }
 
             // Longer absences earn less per second: full rate up to 45 s, 70% below 600 s, 55%
-            // from 600 s on. A negative time keeps the full factor, but births and deaths are then
-            // negative too.
+            // from 600 s on. A negative time keeps the full factor, with no births or deaths.
             if (secondsSinceClose > 45 && secondsSinceClose < 600)
             {
                 idleReducer = .70f;

@@ -672,7 +672,7 @@ public class Help : MonoBehaviour {
 			}
 
 			//dungeon beetle comment 3 Along the same line of massive number
-			if(animal [0].count > 40000 && comment5Shown == true && comment9Shown == false)
+			if(animal [0].count > 40000 && comment7Shown == true && comment9Shown == false)
 			{
 
 				while (helpActive == true) 

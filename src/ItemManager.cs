@@ -142,6 +142,7 @@ public class ItemManager : MonoBehaviour
     public void BirthDeath()
     {
         float chance = Random.Range(0, 101);
+        int countBefore = count;
         if (chance < birthRate && chance > deathRate && count < maxCount)
         {
             count += 1;
@@ -159,11 +160,11 @@ public class ItemManager : MonoBehaviour
             uiUpdates.DeathRateUpdateSingleAnimal();
             countDisplay.text = count.ToString("#,###0") + " / " + maxCount.ToString("#,###0");
         }
-        if (chance < birthRate && count < maxCount)
+        if (chance < birthRate && countBefore < maxCount)
         {
             animalsBorn++;
         }
-        if (chance < deathRate && count > 0)
+        if (chance < deathRate && countBefore > 0)
         {
             animalsDead++;
             StartCoroutine(textColorChanger.textColorChangerDead());

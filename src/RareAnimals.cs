@@ -1314,7 +1314,9 @@ public class RareAnimals : MonoBehaviour
 
     public void StartWerewolfRoutine()
     {
-        // Started by name so StopWerewolfRoutine can stop it by the same name.
+        // Started by name so StopWerewolfRoutine can stop it by the same name; a running copy is
+        // stopped first, so a restart leaves one.
+        StopCoroutine("WerewolfRoutine");
         StartCoroutine("WerewolfRoutine");
     }
 

@@ -13,15 +13,14 @@ public partial class SaveLoad : MonoBehaviour {
 
 	/// <summary>
 	/// Writes a PlayerData snapshot of the game state to saveLocation using BinaryFormatter. On any
-	/// exception it logs, closes the stream and shows failedToSavePanel, and saveSuccessfullBool is
-	/// left unchanged.
+	/// exception it logs, closes the stream if it was opened and shows failedToSavePanel, and
+	/// saveSuccessfullBool is left unchanged.
 	/// </summary>
 	public void Save () {
 
-		// File.Create runs before the try, so an exception from opening the file is not caught
-		// here and the failure panel is not shown. The file is truncated as soon as it opens, so a
-		// save that throws later leaves a partly written file at saveLocation.
-		FileStream file = File.Create (saveLocation);
+		// The file is opened, and so truncated, only once the snapshot is serialized in memory, so
+		// a save that throws before then leaves the previous save at saveLocation as it was.
+		FileStream file = null;
 		try {
 			BinaryFormatter bf = new BinaryFormatter();
 
@@ -846,8 +845,11 @@ public partial class SaveLoad : MonoBehaviour {
 			data.betaRewardClaimedBool = betaRewardClaimedBool;
 
 			// Serialization runs only after every field has been copied. Any exception during the
-			// copying above skips it, and the file is left empty because File.Create truncated it.
-			bf.Serialize (file, data);
+			// copying above, or while serializing, skips the write below.
+			MemoryStream snapshot = new MemoryStream ();
+			bf.Serialize (snapshot, data);
+			file = File.Create (saveLocation);
+			snapshot.WriteTo (file);
 			// The stream is closed before the location change and the success flag, so the file is
 			// complete on disk before either one happens.
 			file.Close (); 
@@ -865,9 +867,9 @@ public partial class SaveLoad : MonoBehaviour {
 		} catch { 
 
 			Debug.Log ("Save Failed");
-			// On failure the stream opened before the try is closed here, because the success
-			// path's Close was skipped. Whatever bytes were written remain in the file.
-			file.Close (); 
+			// On failure after the file was opened, it is closed here, because the success path's
+			// Close was skipped.
+			if (file != null) file.Close (); 
 			// The panel is the only visible sign of failure. The catch block discards the
 			// exception details, and only a fixed message is logged.
 			failedToSavePanel.SetActive (true);

@@ -1286,6 +1286,10 @@ public partial class SaveLoad : MonoBehaviour {
                     LoadBackupSave();
                     Debug.Log("About to Load Backup Save From Error");
                 }
+                else
+                {
+                    failedToLoadPanel.SetActive(true);
+                }
             }
             else
             {

@@ -355,7 +355,7 @@ public partial class SaveLoad : MonoBehaviour {
 			exhibit7.cost = 500000000000000000f;
 			exhibit7.benefit = 0f;
 			exhibit7.count = 0;
-			exhibit7.baseCost = 5000000000000000000f;
+			exhibit7.baseCost = 500000000000000000f;
 			improvement20.cost = 100000000000000000000f;
 			improvement20.benefit = 0f;
 			improvement20.count = 0;
@@ -581,7 +581,7 @@ public partial class SaveLoad : MonoBehaviour {
 			fpsIs60 = false;
 			
 			//Hide Background Buttons
-			for(int i = 1; i < Stats.speciesOwned; i++) {
+			for(int i = 1; i < uiUpdates.animalBGButtonObject.Length; i++) {
 				uiUpdates.animalBGButtonObject[i].SetActive(false);
 			}
 			

@@ -189,10 +189,9 @@ public partial class SaveLoad : MonoBehaviour
 		Visitors.visitorsMultiplyBonus = 1f;
 		Visitors.visitorIncomeMultiplier = 1f;
 		// Visitors = round((speciesOwned^2.53 + visitorsBonus) * visitorsBoost *
-		// visitorsMultiplyBonus). Stats.speciesOwned is read as it stands here, because it is set
-		// to 1 only further down. With 1 species and the bonuses just set: (1 + 1) * 1 * 1 = 2
-		// visitors.
-		Visitors.visitors = Mathf.Round((Mathf.Pow(Stats.speciesOwned, 2.53f) + Visitors.visitorsBonus) * Visitors.visitorsBoost * Visitors.visitorsMultiplyBonus);
+		// visitorsMultiplyBonus), for the one species the reset leaves (Stats.speciesOwned is set
+		// to 1 only further down). With the bonuses just set: (1 + 1) * 1 * 1 = 2 visitors.
+		Visitors.visitors = Mathf.Round((Mathf.Pow(1f, 2.53f) + Visitors.visitorsBonus) * Visitors.visitorsBoost * Visitors.visitorsMultiplyBonus);
 		// Per-visitor income = (0.2 + 0) * 1 * rareAnimals.currentBenefit[12]. The rare-animal
 		// benefit is whatever it holds at this point, since CalculateRareAnimalBenefits runs only
 		// later. With a benefit of 1 and 2 visitors, income is 0.4 per second.
@@ -365,7 +364,7 @@ public partial class SaveLoad : MonoBehaviour
 		exhibit7.cost = 5e+17f;
 		exhibit7.benefit = 0f;
 		exhibit7.count = 0;
-		exhibit7.baseCost = 5e+18f;
+		exhibit7.baseCost = 5e+17f;
 		improvement20.cost = 1e+20f;
 		improvement20.benefit = 0f;
 		improvement20.count = 0;
@@ -583,12 +582,12 @@ public partial class SaveLoad : MonoBehaviour
 		{
 			stats.pastZooValue[num3] = 0f;
 		}
-		// zoosSold is zeroed before the past-zoo panel loop reads it.
+		// The past-zoo panel loop below hides every row, as zoosSold is already zeroed here.
 		Stats.zoosSold = 0;
 		Stats.currentZooStartDate = DateTime.Now;
 		Stats.gemsPurchased = 0;
 		Stats.adsCompleted = 0;
-		for (int num4 = 1; num4 <= Stats.zoosSold - 1; num4++)
+		for (int num4 = 0; num4 < stats.pastZooTextPanel.Length; num4++)
 		{
 			stats.pastZooTextPanel[num4].SetActive(value: false);
 		}

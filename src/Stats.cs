@@ -219,12 +219,15 @@ public class Stats : MonoBehaviour {
     }
 
     /// <summary>
-    /// Adds this zoo's per-species counters to the lifetime totals. Only animalsSold is zeroed
-    /// first, so the other three sums build on whatever values they already hold.
+    /// Adds this zoo's per-species counters to the lifetime totals. The four sums are zeroed
+    /// first, so values left by StatCheck are not counted twice.
     /// </summary>
     public void AnimalsSoldSellZooCalc ()
     {
         animalsSold = 0;
+        animalsBought = 0;
+        animalsBorn = 0;
+        animalsDead = 0;
         for (i = 0; i <= speciesOwned - 1; i++)
         {
                 animalsSold += animal[i].animalsSold;

@@ -1423,14 +1423,14 @@ public class UIUpdates : MonoBehaviour {
 		// The loop runs only while the summary is open. It ends on its own when the static flag
 		// goes false, and only re-checks once a second.
 		while(UIManager.animalSummaryOpen){
-			// The panel's Y euler angle is used as a state marker. Below 1000 sends the backdrop
-			// to one spot, and from just above 2000 up to just below 4000 sends it to the other.
-			// Angles between the two bands, or 4000 and above, leave the last destination in
+			// The panel's scroll position (Y) picks the spot. Below 1000 sends the backdrop to
+			// one spot, and from just above 2000 up to just below 4000 sends it to the other.
+			// Positions between the two bands, or 4000 and above, leave the last destination in
 			// place.
-			if (uiManager.animalSummaryPanelTransform.localEulerAngles.y < 1000) {
+			if (uiManager.animalSummaryPanelTransform.localPosition.y < 1000) {
 				zooMoveDestination = new Vector2 (691, 1150);
-			} else if (uiManager.animalSummaryPanelTransform.localEulerAngles.y > 2000) {
-				if (uiManager.animalSummaryPanelTransform.localEulerAngles.y < 4000) {
+			} else if (uiManager.animalSummaryPanelTransform.localPosition.y > 2000) {
+				if (uiManager.animalSummaryPanelTransform.localPosition.y < 4000) {
 					zooMoveDestination = new Vector2 (-530, 1135);
 				}
 			}

@@ -41,6 +41,16 @@ public class CthulhuTests
     }
 
     [Fact]
+    public void GemsEarnedAwayKeepTheTimeTowardTheNextGem()
+    {
+        var stats = StartWithCthulhu().Get<Stats>();
+        Assert.Equal(28800, stats.gemProductionRate);
+        Play.Type("pause", "set PlayerPrefs.sysString 40000", "set Stats.gemTimeStart 40000", "resume");
+        Assert.Equal(1, stats.cthulhuGemsAvailable);
+        Assert.Equal(2 * 28800 - 40000, stats.timeUntilNextGem.TotalSeconds, 5.0); // 11,200 s of the next interval already passed
+    }
+
+    [Fact]
     public void SaleOutsideSacrificePaysCashAndNoWeight()
     {
         var scene = StartWithCthulhu();

@@ -77,7 +77,7 @@ public class EarlyGameTests
         Play.Type("call Help.StartGameNoTutorial", "call BuyMultiplier[1].BuyMultiplierButton", "call BuySell[0].Buy", "call BuySell[0].Buy");
         Assert.Equal("14.29 %", beetle.birthRateDisplay.text);
         float normal = beetle.matingSpeed;
-        Play.Type("wait 30");
+        Play.Type("wait 60"); // long enough that a roll under the death rate (3 in 101) comes
         Assert.True(beetle.animalsBorn > 0 && beetle.animalsDead > 0 && beetle.count > 20);
         Assert.Equal(beetle.birthRate.ToString("f2") + " %", beetle.birthRateDisplay.text);
         Play.Type("call SpeedControl[4].SpeedControlButton");

@@ -24,7 +24,8 @@ public class ImprovementTests
         }
         Assert.Equal("Purchased", scene.Builds[19].costDisplay.text);
         Assert.Equal(1f, Visitors.visitorIncomeMultiplier);
-        Assert.Equal(6344f, Visitors.visitors);
+        Assert.Equal(1f + 0.1f + 0.4f + 2.5f + 30f + 200f, Visitors.visitorsMultiplyBonus, 3); // as each shows: +10 %, +40 %, … +20,000 %
+        Assert.Equal(6084f, Visitors.visitors);
         float[] next = new float[23];
         for (int j = 0; j < 23; j++) next[j] = scene.Builds[j].cost;
         Play.Type("call UIManager.ImprovementsOpen", "call UIManager.ImprovementsOpen");

@@ -113,8 +113,10 @@ public class LateGameTests
             "call RareAnimals.PurchaseRareAnimal");
         Code("1130");
         Code("0356");
-        Play.Type("call AnimalUnlock.UnlockAnimal", "call BuySell[0].Buy", "call Stats.SellZooCalc");
+        Play.Type("call AnimalUnlock.UnlockAnimal", "call BuySell[0].Buy", "call UIManager.StatsOpen", "wait 3", "call Stats.SellZooCalc");
         Assert.True(stats.sellZooButton.interactable);
+        Assert.True(Stats.animalsBought > 0); // the stats panel has summed this zoo's counts
+        int bought = Stats.animalsBought;
         Assert.Equal("35", stats.sellZooFossilAmountText.text);
         int fossils = Money.prestigePoints + 35;
         float value = Stats.totalZooValue;
@@ -128,6 +130,16 @@ public class LateGameTests
         Assert.Equal(0, scene.Animals[0].count);
         Assert.Equal(100, Money.science);
         Assert.True(rare.animalUnlockedBool[8]);
+        Assert.Equal(bought, stats.accumulatedAnimalsBought);
+        Assert.False(scene.Get<UIUpdates>().animalBGButtonObject[1].activeSelf);
+        Assert.Equal(scene.Builds[20].cost, scene.Builds[20].baseCost);
+
+        Play.Type("call UIManager.StatsOpen", "call UIManager.StatsSwitchToPastZoos", "call AnimalUnlock.UnlockAnimal");
+        Assert.True(stats.pastZooTextPanel[0].activeSelf && Stats.speciesOwned == 2);
+        Play.Type("call SaveLoad.DeleteSave", "call SaveLoad.Reset");
+        Assert.False(stats.pastZooTextPanel[0].activeSelf);
+        Assert.Equal(2f, Visitors.visitors);
+        Assert.Equal(scene.Builds[20].cost, scene.Builds[20].baseCost);
     }
 
     [Fact]

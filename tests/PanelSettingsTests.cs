@@ -49,6 +49,13 @@ public class PanelSettingsTests
         Assert.Equal(1.3f + 0.4f * 0.01f * 141.421f, zoom.localScale.x, 3);
         Play.Type("touch 100 100 -100 -100 1100 1100 800 800");
         Assert.Equal(3.5f, zoom.localScale.x, 3);
+
+        // The zoo backdrop follows the animal summary's scroll position.
+        var zooBG = scene.Get<UIUpdates>().zooBGTransform;
+        Play.Type("call UIManager.AnimalSummaryOpen", "call UIUpdates.AnimalSummaryPanelLocationCheckerStart", "wait 2");
+        Assert.Equal(new Vector3(691, 1150, 0), zooBG.localPosition);
+        Play.Type("call IntSelect[6].RareAnimalSelector", "call UIManager.GoToUIAnimal", "wait 3");
+        Assert.Equal(new Vector3(-530, 1135, 0), zooBG.localPosition);
     }
 
     [Fact]

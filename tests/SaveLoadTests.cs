@@ -59,5 +59,12 @@ public class SaveLoadTests
         Assert.True(save.saveSuccessfullBool);
         Assert.False(save.failedToSavePanel.activeSelf);
         Assert.True(new FileInfo(main).Length > 500);
+
+        // A save that fails while copying the game's state leaves the last good save in place.
+        byte[] good = File.ReadAllBytes(main);
+        scene.Get<Stats>().cheatUsedBool = new bool[100];
+        save.Save();
+        Assert.True(save.failedToSavePanel.activeSelf);
+        Assert.Equal(good, File.ReadAllBytes(main));
     }
 }

@@ -38,10 +38,13 @@ public class TimeAwayTests
     {
         string folder = Play.NewFolder();
         var scene = Play.Start(folder);
-        Play.Type("call Help.StartGameNoTutorial", "call BuySell[0].Buy", "pause", "set PlayerPrefs.sysString -3600");
+        Play.Type("call Help.StartGameNoTutorial", "call BuyMultiplier[1].BuyMultiplierButton", "call BuySell[0].Buy", "pause",
+            "set PlayerPrefs.sysString -3600");
         float cash = Money.cash;
+        int born = scene.Animals[0].animalsBorn, dead = scene.Animals[0].animalsDead;
         Play.Type("resume");
         Assert.True(GameTime.cheater);
+        Assert.True(scene.Animals[0].animalsBorn >= born && scene.Animals[0].animalsDead >= dead); // none taken back in negative time
         Assert.Equal("Seems you time traveled backwards... Interesting", scene.Get<GameTime>().idleTimeDisplay.text);
         Assert.Equal(cash, Money.cash);
 
