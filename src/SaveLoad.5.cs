@@ -27,17 +27,17 @@ public partial class SaveLoad : MonoBehaviour
 		OpenZoo.welcomeScreenDone = false;
 		GameTime.cheater = false;
 		gameTime.CheaterTextDeactivate();
-		welcomeScreenPanel.SetActive(value: true);
-		idlePanel.SetActive(value: false);
+		welcomeScreenPanel.SetActive(true);
+		idlePanel.SetActive(false);
 		stats.zooStart = DateTime.Now;
 		uiUpdates.UpgradeButtonChangerReset();
 		stats.TotalAnimalValueReset();
 		// Restores the default cap on idle time, 7200.
 		Build.maxIdleTime = 7200;
-		giftIcon.SetActive(value: false);
-		adGiftIcon.SetActive(value: false);
-		dailyGiftIcon.SetActive(value: false);
-		help.prestigeDisplay.SetActive(value: false);
+		giftIcon.SetActive(false);
+		adGiftIcon.SetActive(false);
+		dailyGiftIcon.SetActive(false);
+		help.prestigeDisplay.SetActive(false);
 		help.ResetPanelsDefault();
 		Help.tutorialEnable = false;
 		help.Tutorial1Complete = false;
@@ -50,9 +50,9 @@ public partial class SaveLoad : MonoBehaviour
 		// Stopping the routine before starting it again means only one copy runs after a reset.
 		help.HelpCheck1Stop();
 		help.HelpCheck1Start();
-		help.textBox1.SetActive(value: false);
-		help.textBox12.SetActive(value: false);
-		help.textBox13.SetActive(value: false);
+		help.textBox1.SetActive(false);
+		help.textBox12.SetActive(false);
+		help.textBox13.SetActive(false);
 		help.HelpClose();
 		disableCommentsToggle.isOn = false;
 		help.disableComments = false;
@@ -155,7 +155,7 @@ public partial class SaveLoad : MonoBehaviour
 		batterySaver = false;
 		// With the battery saver off, the frame rate is set back to 60.
 		Application.targetFrameRate = 60;
-		batterySaverToggle.SetActive(value: false);
+		batterySaverToggle.SetActive(false);
 		uiUpdates.animationsDisabledBool = false;
 		// The starting zoo value equals the starting cash, 150.
 		Stats.totalZooValue = Money.cash;
@@ -171,16 +171,16 @@ public partial class SaveLoad : MonoBehaviour
 		// Panel 1 is hidden on its own and the loop covers index 2 onward, so every panel from 1
 		// up ends hidden. Covers are then put back on indices 1 and up, which must not be longer
 		// than animalPanel.
-		animalUnlock.animalPanel[1].SetActive(value: false);
+		animalUnlock.animalPanel[1].SetActive(false);
 		for (int k = 2; k < animalUnlock.animalPanel.Length; k++)
 		{
-			animalUnlock.animalPanel[k].SetActive(value: false);
+			animalUnlock.animalPanel[k].SetActive(false);
 		}
 		// This loop is bounded by animalPanel.Length, so animalPanelCover must be at least as long
 		// as animalPanel.
 		for (int l = 1; l < animalUnlock.animalPanel.Length; l++)
 		{
-			animalUnlock.animalPanelCover[l].SetActive(value: true);
+			animalUnlock.animalPanelCover[l].SetActive(true);
 		}
 		Visitors.visitorIncome = 0.2f;
 		Visitors.visitorsBonus = 1f;
@@ -220,7 +220,7 @@ public partial class SaveLoad : MonoBehaviour
 		{
 			if (rareAnimals.animalUnlockedBool[m])
 			{
-				rareAnimals.animalPanelObject[m].SetActive(value: false);
+				rareAnimals.animalPanelObject[m].SetActive(false);
 			}
 			rareAnimals.animalUnlockedBool[m] = false;
 			rareAnimals.level[m] = 0;
@@ -265,7 +265,7 @@ public partial class SaveLoad : MonoBehaviour
 		{
 			if (Stats.speciesOwned != 40)
 			{
-				animal[i].SetActive(value: false);
+				animal[i].SetActive(false);
 			}
 		}
 		uiUpdates.BirthRateUpdate();
@@ -275,11 +275,11 @@ public partial class SaveLoad : MonoBehaviour
 		// have used the old value. Moving this line earlier would shrink that loop to nothing.
 		Stats.speciesOwned = 1;
 		OpenZoo.zooIsOpen = false;
-		openZoo.improvementPanel.SetActive(value: false);
-		openZoo.improvementButton.SetActive(value: true);
-		openZoo.improvementButton2.SetActive(value: false);
-		openZoo.visitors.SetActive(value: false);
-		openZoo.visitorDisplay.SetActive(value: false);
+		openZoo.improvementPanel.SetActive(false);
+		openZoo.improvementButton.SetActive(true);
+		openZoo.improvementButton2.SetActive(false);
+		openZoo.visitors.SetActive(false);
+		openZoo.visitorDisplay.SetActive(false);
 		Stats.improvementsDifferentPurchased = 0;
 		bathroom.cost = 50f;
 		bathroom.baseCost = 50f;
@@ -373,53 +373,53 @@ public partial class SaveLoad : MonoBehaviour
 		exhibit8.benefit = 0f;
 		exhibit8.count = 0;
 		exhibit8.baseCost = 1e+22f;
-		drinksO.SetActive(value: false);
-		burgerO.SetActive(value: false);
-		bugExhibitO.SetActive(value: false);
-		safariO.SetActive(value: false);
-		improvement4O.SetActive(value: false);
-		reptileExhibitO.SetActive(value: false);
-		improvement6O.SetActive(value: false);
-		improvement7O.SetActive(value: false);
-		birdExhibitO.SetActive(value: false);
-		improvement9O.SetActive(value: false);
-		improvement10O.SetActive(value: false);
-		reptileExhibit2O.SetActive(value: false);
-		improvement12O.SetActive(value: false);
-		improvement13O.SetActive(value: false);
-		aquariumO.SetActive(value: false);
-		improvement15O.SetActive(value: false);
-		improvement16O.SetActive(value: false);
-		exhibit6O.SetActive(value: false);
-		improvement18O.SetActive(value: false);
-		exhibit7O.SetActive(value: false);
-		improvement20O.SetActive(value: false);
-		exhibit8O.SetActive(value: false);
+		drinksO.SetActive(false);
+		burgerO.SetActive(false);
+		bugExhibitO.SetActive(false);
+		safariO.SetActive(false);
+		improvement4O.SetActive(false);
+		reptileExhibitO.SetActive(false);
+		improvement6O.SetActive(false);
+		improvement7O.SetActive(false);
+		birdExhibitO.SetActive(false);
+		improvement9O.SetActive(false);
+		improvement10O.SetActive(false);
+		reptileExhibit2O.SetActive(false);
+		improvement12O.SetActive(false);
+		improvement13O.SetActive(false);
+		aquariumO.SetActive(false);
+		improvement15O.SetActive(false);
+		improvement16O.SetActive(false);
+		exhibit6O.SetActive(false);
+		improvement18O.SetActive(false);
+		exhibit7O.SetActive(false);
+		improvement20O.SetActive(false);
+		exhibit8O.SetActive(false);
 		// Cost labels are built after every cost above is set, so they show the starting prices.
 		// For example, bathroom shows the formatted form of 50.
-		bathroom.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(bathroom.cost, decimalsBool: false, disableWordAbbreviations: false);
-		drinks.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(drinks.cost, decimalsBool: false, disableWordAbbreviations: false);
-		burger.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(burger.cost, decimalsBool: false, disableWordAbbreviations: false);
-		bugExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(bugExhibit.cost, decimalsBool: false, disableWordAbbreviations: false);
-		safari.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(safari.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement4.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement4.cost, decimalsBool: false, disableWordAbbreviations: false);
-		reptileExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(reptileExhibit.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement6.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement6.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement7.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement7.cost, decimalsBool: false, disableWordAbbreviations: false);
-		birdExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(birdExhibit.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement9.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement9.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement10.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement10.cost, decimalsBool: false, disableWordAbbreviations: false);
-		reptileExhibit2.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(reptileExhibit2.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement12.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement12.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement13.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement13.cost, decimalsBool: false, disableWordAbbreviations: false);
-		aquarium.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(aquarium.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement15.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement15.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement16.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement16.cost, decimalsBool: false, disableWordAbbreviations: false);
-		exhibit6.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit6.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement18.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement18.cost, decimalsBool: false, disableWordAbbreviations: false);
-		exhibit7.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit7.cost, decimalsBool: false, disableWordAbbreviations: false);
-		improvement20.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement20.cost, decimalsBool: false, disableWordAbbreviations: false);
-		exhibit8.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit8.cost, decimalsBool: false, disableWordAbbreviations: false);
+		bathroom.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(bathroom.cost, false, false);
+		drinks.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(drinks.cost, false, false);
+		burger.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(burger.cost, false, false);
+		bugExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(bugExhibit.cost, false, false);
+		safari.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(safari.cost, false, false);
+		improvement4.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement4.cost, false, false);
+		reptileExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(reptileExhibit.cost, false, false);
+		improvement6.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement6.cost, false, false);
+		improvement7.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement7.cost, false, false);
+		birdExhibit.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(birdExhibit.cost, false, false);
+		improvement9.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement9.cost, false, false);
+		improvement10.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement10.cost, false, false);
+		reptileExhibit2.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(reptileExhibit2.cost, false, false);
+		improvement12.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement12.cost, false, false);
+		improvement13.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement13.cost, false, false);
+		aquarium.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(aquarium.cost, false, false);
+		improvement15.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement15.cost, false, false);
+		improvement16.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement16.cost, false, false);
+		exhibit6.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit6.cost, false, false);
+		improvement18.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement18.cost, false, false);
+		exhibit7.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit7.cost, false, false);
+		improvement20.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(improvement20.cost, false, false);
+		exhibit8.costDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(exhibit8.cost, false, false);
 		// Benefit labels are built from the zeroed benefits, so each one reads as a zero total.
 		bathroom.benefitDisplay.text = "Total: +  " + bathroom.benefit.ToString("f0") + " Visitors";
 		burger.benefitDisplay.text = "Total: +  " + burger.benefit.ToString("f0") + " Visitors";
@@ -475,11 +475,11 @@ public partial class SaveLoad : MonoBehaviour
 		}
 		Boosts.matingBoost = 0f;
 		Boosts.matingBoostActive = false;
-		boosts.matingBoostText.SetActive(value: false);
+		boosts.matingBoostText.SetActive(false);
 		boosts.matingBoostButton.GetComponent<Button>().interactable = true;
-		boosts.matingBoostTime.SetActive(value: false);
-		boosts.matingBoostTime.SetActive(value: false);
-		boosts.matingButtonText.SetActive(value: true);
+		boosts.matingBoostTime.SetActive(false);
+		boosts.matingBoostTime.SetActive(false);
+		boosts.matingButtonText.SetActive(true);
 		boosts.matingBoostTotalCount = 0;
 		boosts.visitorBoostTotalCount = 0;
 		boosts.birthRateBoostTotalCount = 0;
@@ -503,46 +503,46 @@ public partial class SaveLoad : MonoBehaviour
 		boosts.MatingSpeedCalc();
 		Visitors.visitorsBoost = 1f;
 		Boosts.visitorBoostActive = false;
-		boosts.visitorsBoostText.SetActive(value: false);
+		boosts.visitorsBoostText.SetActive(false);
 		boosts.visitorBoostButton.GetComponent<Button>().interactable = true;
-		boosts.visitorBoostTime.SetActive(value: false);
-		boosts.visitorBoostTime.SetActive(value: false);
-		boosts.visitorButtonText2.SetActive(value: true);
+		boosts.visitorBoostTime.SetActive(false);
+		boosts.visitorBoostTime.SetActive(false);
+		boosts.visitorButtonText2.SetActive(true);
 		// Boosts.animalBoostAnimal is used as an index into anim, so it must be a valid index for
 		// that array. Zeroing this birth rate clears the animal boost for whichever animal it last
 		// applied to.
 		anim[Boosts.animalBoostAnimal].birthRate = 0f;
 		Boosts.animalBoostActive = false;
-		boosts.animalBoostText.SetActive(value: false);
+		boosts.animalBoostText.SetActive(false);
 		boosts.animalBoostButton.GetComponent<Button>().interactable = true;
-		boosts.animalBoostTime.SetActive(value: false);
-		boosts.animalBoostTime.SetActive(value: false);
-		boosts.animalButtonText2.SetActive(value: true);
+		boosts.animalBoostTime.SetActive(false);
+		boosts.animalBoostTime.SetActive(false);
+		boosts.animalButtonText2.SetActive(true);
 		Trader.tradePostOpen = false;
 		trader.cancelledTradeCount = 0;
-		trader.tradeBottomButton1.SetActive(value: true);
-		trader.tradeBottomButton2.SetActive(value: false);
-		trader.tradePanelCover1.SetActive(value: false);
-		trader.tradePanel1.SetActive(value: true);
+		trader.tradeBottomButton1.SetActive(true);
+		trader.tradeBottomButton2.SetActive(false);
+		trader.tradePanelCover1.SetActive(false);
+		trader.tradePanel1.SetActive(true);
 		trader.tradeActive1 = false;
 		trader.tradeTimerActive1 = false;
 		trader.randomAnimal1 = 0;
 		trader.tradeCount = 0;
-		trader.tradePanelCover2.SetActive(value: false);
-		trader.tradePanel2.SetActive(value: true);
+		trader.tradePanelCover2.SetActive(false);
+		trader.tradePanel2.SetActive(true);
 		trader.tradeActive2 = false;
 		trader.tradeTimerActive2 = false;
 		trader.randomAnimal2 = 0;
 		trader.trade2Unlocked = false;
-		trader.tradeUnlock2.SetActive(value: true);
-		trader.tradePanelCover3.SetActive(value: false);
-		trader.tradePanel1.SetActive(value: true);
+		trader.tradeUnlock2.SetActive(true);
+		trader.tradePanelCover3.SetActive(false);
+		trader.tradePanel1.SetActive(true);
 		trader.tradeActive3 = false;
 		trader.tradeTimerActive3 = false;
 		trader.randomAnimal3 = 0;
 		trader.trade3Unlocked = false;
-		trader.tradeUnlock3.SetActive(value: true);
-		trader.tradePanel3.SetActive(value: false);
+		trader.tradeUnlock3.SetActive(true);
+		trader.tradePanel3.SetActive(false);
 		// Both toggles are set on while both audio sources are unmuted, so on means sound is
 		// playing. Music is stopped and then started again so a single track runs from the start.
 		soundMuteButton.isOn = true;
@@ -589,7 +589,7 @@ public partial class SaveLoad : MonoBehaviour
 		Stats.adsCompleted = 0;
 		for (int num4 = 0; num4 < stats.pastZooTextPanel.Length; num4++)
 		{
-			stats.pastZooTextPanel[num4].SetActive(value: false);
+			stats.pastZooTextPanel[num4].SetActive(false);
 		}
 		Achievements.achievementDungBeetleCount100 = false;
 		Achievements.achievementDungBeetleCount1000 = false;
@@ -826,9 +826,9 @@ public partial class SaveLoad : MonoBehaviour
 		uiManager.bottomPanelButton[3].interactable = false;
 		uiManager.bottomPanelButton[5].interactable = false;
 		uiManager.bottomPanelButton[6].interactable = false;
-		uiManager.achievementButtonObject.SetActive(value: false);
-		uiManager.statsButtonObject.SetActive(value: false);
-		uiManager.storeButtonObject.SetActive(value: false);
+		uiManager.achievementButtonObject.SetActive(false);
+		uiManager.statsButtonObject.SetActive(false);
+		uiManager.storeButtonObject.SetActive(false);
 		help.notificationsBool = false;
 		stats.tradeGemsForFossilsCount = 0;
 		stats.tradeGemsForFossilsAmount = 0;
@@ -838,30 +838,30 @@ public partial class SaveLoad : MonoBehaviour
 		stats.adsDisablePurchase = false;
 		for (int num6 = 1; num6 < Stats.speciesOwned; num6++)
 		{
-			uiUpdates.animalBGButtonObject[num6].SetActive(value: false);
+			uiUpdates.animalBGButtonObject[num6].SetActive(false);
 		}
 		uiUpdates.ZooBGClearAnimals();
-		uiUpdates.bgBathroom.SetActive(value: false);
-		uiUpdates.bgDrinks.SetActive(value: false);
-		uiUpdates.bgBurgers.SetActive(value: false);
-		uiUpdates.bgEntertainer.SetActive(value: false);
-		uiUpdates.bgClassroom.SetActive(value: false);
-		uiUpdates.bgPettingZoo.SetActive(value: false);
-		uiUpdates.bgRestaurant.SetActive(value: false);
-		uiUpdates.bgSafari.SetActive(value: false);
-		uiUpdates.bgFerrisWheel.SetActive(value: false);
-		uiUpdates.bgCoaster.SetActive(value: false);
-		uiUpdates.bgGolfCart.SetActive(value: false);
-		uiUpdates.bgHotel.SetActive(value: false);
-		uiUpdates.bgRobomonkey.SetActive(value: false);
+		uiUpdates.bgBathroom.SetActive(false);
+		uiUpdates.bgDrinks.SetActive(false);
+		uiUpdates.bgBurgers.SetActive(false);
+		uiUpdates.bgEntertainer.SetActive(false);
+		uiUpdates.bgClassroom.SetActive(false);
+		uiUpdates.bgPettingZoo.SetActive(false);
+		uiUpdates.bgRestaurant.SetActive(false);
+		uiUpdates.bgSafari.SetActive(false);
+		uiUpdates.bgFerrisWheel.SetActive(false);
+		uiUpdates.bgCoaster.SetActive(false);
+		uiUpdates.bgGolfCart.SetActive(false);
+		uiUpdates.bgHotel.SetActive(false);
+		uiUpdates.bgRobomonkey.SetActive(false);
 		// This loop uses a fixed bound of 20, so rareAnimalBGImage must hold at least 20 objects.
 		for (int num7 = 0; num7 < 20; num7++)
 		{
-			uiUpdates.rareAnimalBGImage[num7].SetActive(value: false);
+			uiUpdates.rareAnimalBGImage[num7].SetActive(false);
 		}
 		// The gate visuals are refreshed after the zoo is marked closed above.
 		uiUpdates.ZooGateOpenClose();
-		uiManager.rareIAPTopButtonObject.SetActive(value: false);
+		uiManager.rareIAPTopButtonObject.SetActive(false);
 		for (int num8 = 0; num8 < stats.cheatUsedBool.Length; num8++)
 		{
 			stats.cheatUsedBool[num8] = false;
@@ -879,9 +879,9 @@ public partial class SaveLoad : MonoBehaviour
 		challenge.challengeActiveBool = false;
 		challenge.challengeRewardReady = false;
 		challenge.ChallengeFunctionStop();
-		challenge.challengeStartUpperButtonObject.SetActive(value: false);
-		challenge.challengeProgressUpperButtonObject.SetActive(value: false);
-		challenge.challengeCompleteUpperButtonObject.SetActive(value: false);
+		challenge.challengeStartUpperButtonObject.SetActive(false);
+		challenge.challengeProgressUpperButtonObject.SetActive(false);
+		challenge.challengeCompleteUpperButtonObject.SetActive(false);
 		// Both challenge times are placed 100 hours in the past. Any check on time since the last
 		// challenge therefore sees at least 100 hours.
 		challenge.lastChallengeStartedTime = DateTime.Now.AddHours(-100.0);
@@ -890,10 +890,10 @@ public partial class SaveLoad : MonoBehaviour
 		// The challenge routines are stopped after the flags are cleared, so none of them resumes
 		// with the old state.
 		challenge.ZooChallengeCheckerStop();
-		events.escapeAnimalTopButtonObject.SetActive(value: false);
+		events.escapeAnimalTopButtonObject.SetActive(false);
 		// The escaped animal is hidden using the current random index before the escape flag is
 		// cleared. escapeAnimalRandomInt must be a valid index into escapedAnimalObject.
-		events.escapedAnimalObject[events.escapeAnimalRandomInt].SetActive(value: false);
+		events.escapedAnimalObject[events.escapeAnimalRandomInt].SetActive(false);
 		events.escapeAnimalBool = false;
 		events.escapedAnimalsFoundCount = 0;
 		// The last escape is placed 24 hours in the past, so timing measured from it starts a day
