@@ -164,23 +164,23 @@ public partial class SaveLoad : MonoBehaviour
 		stats.beatGame = false;
 		// Only animals from index 2 upward have their running method stopped. Indices 0 and 1 keep
 		// running.
-		for (int j = 2; j < anim.Length; j++)
+		for (int i = 2; i < anim.Length; i++)
 		{
-			anim[j].StopMyMethod();
+			anim[i].StopMyMethod();
 		}
 		// Panel 1 is hidden on its own and the loop covers index 2 onward, so every panel from 1
 		// up ends hidden. Covers are then put back on indices 1 and up, which must not be longer
 		// than animalPanel.
 		animalUnlock.animalPanel[1].SetActive(false);
-		for (int k = 2; k < animalUnlock.animalPanel.Length; k++)
+		for (int i = 2; i < animalUnlock.animalPanel.Length; i++)
 		{
-			animalUnlock.animalPanel[k].SetActive(false);
+			animalUnlock.animalPanel[i].SetActive(false);
 		}
 		// This loop is bounded by animalPanel.Length, so animalPanelCover must be at least as long
 		// as animalPanel.
-		for (int l = 1; l < animalUnlock.animalPanel.Length; l++)
+		for (int i = 1; i < animalUnlock.animalPanel.Length; i++)
 		{
-			animalUnlock.animalPanelCover[l].SetActive(true);
+			animalUnlock.animalPanelCover[i].SetActive(true);
 		}
 		Visitors.visitorIncome = 0.2f;
 		Visitors.visitorsBonus = 1f;
@@ -216,21 +216,21 @@ public partial class SaveLoad : MonoBehaviour
 		rareAnimals.totalFossilsEarned = 0;
 		// A panel is hidden only if its animal was unlocked, and the flag is cleared after that
 		// check. Swapping these two steps would leave old rare-animal panels visible.
-		for (int m = 0; m < rareAnimals.animalUnlockedBool.Length; m++)
+		for (int i = 0; i < rareAnimals.animalUnlockedBool.Length; i++)
 		{
-			if (rareAnimals.animalUnlockedBool[m])
+			if (rareAnimals.animalUnlockedBool[i])
 			{
-				rareAnimals.animalPanelObject[m].SetActive(false);
+				rareAnimals.animalPanelObject[i].SetActive(false);
 			}
-			rareAnimals.animalUnlockedBool[m] = false;
-			rareAnimals.level[m] = 0;
+			rareAnimals.animalUnlockedBool[i] = false;
+			rareAnimals.level[i] = 0;
 		}
 		rareAnimals.cashEarnedFromShinigamiTotal = 0f;
 		// This loop uses a fixed bound of 40, so cashEarnedFromShinigami must hold at least 40
 		// entries.
-		for (int n = 0; n < 40; n++)
+		for (int i = 0; i < 40; i++)
 		{
-			rareAnimals.cashEarnedFromShinigami[n] = 0f;
+			rareAnimals.cashEarnedFromShinigami[i] = 0f;
 		}
 		rareAnimals.StopWerewolfRoutine();
 		rareAnimals.trexUnlocked = false;
@@ -243,20 +243,20 @@ public partial class SaveLoad : MonoBehaviour
 		rareAnimals.CalculateRareAnimalBenefits();
 		// Per-animal counters are cleared after AnimalInitialization has run, so these zeros are
 		// the values that remain. maxCount goes back to 100 for every animal.
-		for (int num = 0; num < anim.Length; num++)
+		for (int i = 0; i < anim.Length; i++)
 		{
-			anim[num].count = 0;
-			anim[num].birthRate = 0f;
-			anim[num].brBoostLevel = 0;
-			anim[num].drBoostLevel = 0;
-			anim[num].spBoostLevel = 0;
-			anim[num].encBoostLevel = 0;
-			anim[num].animalsBorn = 0;
-			anim[num].animalsDead = 0;
-			anim[num].animalsBought = 0;
-			anim[num].animalsSold = 0;
-			anim[num].improvementSellPriceBonus = 1f;
-			anim[num].maxCount = 100;
+			anim[i].count = 0;
+			anim[i].birthRate = 0f;
+			anim[i].brBoostLevel = 0;
+			anim[i].drBoostLevel = 0;
+			anim[i].spBoostLevel = 0;
+			anim[i].encBoostLevel = 0;
+			anim[i].animalsBorn = 0;
+			anim[i].animalsDead = 0;
+			anim[i].animalsBought = 0;
+			anim[i].animalsSold = 0;
+			anim[i].improvementSellPriceBonus = 1f;
+			anim[i].maxCount = 100;
 		}
 		// This loop runs before speciesOwned is set back to 1 below, so it still covers every
 		// species the player owned. It hides animal objects 2 up to that count. When speciesOwned
@@ -469,9 +469,9 @@ public partial class SaveLoad : MonoBehaviour
 		exhibit8.levelDisplay.text = "0";
 		// Prices are recomputed only after the counts and boost levels are cleared, so they
 		// reflect an empty zoo.
-		for (int num2 = 0; num2 < anim.Length; num2++)
+		for (int i = 0; i < anim.Length; i++)
 		{
-			anim[num2].AnimalPriceUpdate();
+			anim[i].AnimalPriceUpdate();
 		}
 		Boosts.matingBoost = 0f;
 		Boosts.matingBoostActive = false;
@@ -578,18 +578,18 @@ public partial class SaveLoad : MonoBehaviour
 		stats.accumulatedAnimalsDead = 0;
 		Stats.animalsBought = 0;
 		Stats.animalsSold = 0;
-		for (int num3 = 0; num3 < stats.pastZooValue.Length; num3++)
+		for (int i = 0; i < stats.pastZooValue.Length; i++)
 		{
-			stats.pastZooValue[num3] = 0f;
+			stats.pastZooValue[i] = 0f;
 		}
 		// The past-zoo panel loop below hides every row, as zoosSold is already zeroed here.
 		Stats.zoosSold = 0;
 		Stats.currentZooStartDate = DateTime.Now;
 		Stats.gemsPurchased = 0;
 		Stats.adsCompleted = 0;
-		for (int num4 = 0; num4 < stats.pastZooTextPanel.Length; num4++)
+		for (int i = 0; i < stats.pastZooTextPanel.Length; i++)
 		{
-			stats.pastZooTextPanel[num4].SetActive(false);
+			stats.pastZooTextPanel[i].SetActive(false);
 		}
 		Achievements.achievementDungBeetleCount100 = false;
 		Achievements.achievementDungBeetleCount1000 = false;
@@ -813,9 +813,9 @@ public partial class SaveLoad : MonoBehaviour
 		stats.animalsUnlockedOnce = 1;
 		// Every entry of animalUnlockedOnce is cleared here, and entry 0 is set back to true
 		// further down, to match animalsUnlockedOnce = 1.
-		for (int num5 = 0; num5 < stats.animalUnlockedOnce.Length; num5++)
+		for (int i = 0; i < stats.animalUnlockedOnce.Length; i++)
 		{
-			stats.animalUnlockedOnce[num5] = false;
+			stats.animalUnlockedOnce[i] = false;
 		}
 		BuySell.free250GemsUsed = false;
 		googlePlayNoAutoSignIn = false;
@@ -836,9 +836,9 @@ public partial class SaveLoad : MonoBehaviour
 		stats.bundlePurchasedBool1 = false;
 		stats.bundlePurchasedBool2 = false;
 		stats.adsDisablePurchase = false;
-		for (int num6 = 1; num6 < Stats.speciesOwned; num6++)
+		for (int i = 1; i < Stats.speciesOwned; i++)
 		{
-			uiUpdates.animalBGButtonObject[num6].SetActive(false);
+			uiUpdates.animalBGButtonObject[i].SetActive(false);
 		}
 		uiUpdates.ZooBGClearAnimals();
 		uiUpdates.bgBathroom.SetActive(false);
@@ -855,24 +855,24 @@ public partial class SaveLoad : MonoBehaviour
 		uiUpdates.bgHotel.SetActive(false);
 		uiUpdates.bgRobomonkey.SetActive(false);
 		// This loop uses a fixed bound of 20, so rareAnimalBGImage must hold at least 20 objects.
-		for (int num7 = 0; num7 < 20; num7++)
+		for (int i = 0; i < 20; i++)
 		{
-			uiUpdates.rareAnimalBGImage[num7].SetActive(false);
+			uiUpdates.rareAnimalBGImage[i].SetActive(false);
 		}
 		// The gate visuals are refreshed after the zoo is marked closed above.
 		uiUpdates.ZooGateOpenClose();
 		uiManager.rareIAPTopButtonObject.SetActive(false);
-		for (int num8 = 0; num8 < stats.cheatUsedBool.Length; num8++)
+		for (int i = 0; i < stats.cheatUsedBool.Length; i++)
 		{
-			stats.cheatUsedBool[num8] = false;
+			stats.cheatUsedBool[i] = false;
 		}
 		// The first animal counts as unlocked once, after the full clear above. It has to stay
 		// after that loop, or the loop would wipe it.
 		stats.animalUnlockedOnce[0] = true;
 		// This loop uses a fixed bound of 40, so animalBadges must hold at least 40 entries.
-		for (int num9 = 0; num9 < 40; num9++)
+		for (int i = 0; i < 40; i++)
 		{
-			challenge.animalBadges[num9] = 0;
+			challenge.animalBadges[i] = 0;
 		}
 		challenge.challengesCompleted = 0;
 		challenge.bestChallengeTier = 0;
@@ -901,10 +901,10 @@ public partial class SaveLoad : MonoBehaviour
 		events.escapedAnimalLastTime = DateTime.Now.AddHours(-24.0);
 		// This loop uses a fixed bound of 8, so statueLevel and statueProgress must each hold at
 		// least 8 entries.
-		for (int num10 = 0; num10 < 8; num10++)
+		for (int i = 0; i < 8; i++)
 		{
-			events.statueLevel[num10] = 0;
-			events.statueProgress[num10] = 0;
+			events.statueLevel[i] = 0;
+			events.statueProgress[i] = 0;
 		}
 	}
 }
