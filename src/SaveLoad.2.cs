@@ -812,7 +812,7 @@ public partial class SaveLoad : MonoBehaviour {
 			}
 
 			// The count of 40 is fixed. Both animalBadges arrays must hold at least 40 entries.
-			for (int a = 0; a < 40; a++) {
+			for (int a = 0; a < (int)AnimalLevel.LAST; a++) {
 				data.animalBadges [a] = challenge.animalBadges [a];
 			}
 

@@ -228,7 +228,7 @@ public partial class SaveLoad : MonoBehaviour
 		rareAnimals.cashEarnedFromShinigamiTotal = 0f;
 		// This loop uses a fixed bound of 40, so cashEarnedFromShinigami must hold at least 40
 		// entries.
-		for (int i = 0; i < 40; i++)
+		for (int i = 0; i < (int)AnimalLevel.LAST; i++)
 		{
 			rareAnimals.cashEarnedFromShinigami[i] = 0f;
 		}
@@ -822,10 +822,10 @@ public partial class SaveLoad : MonoBehaviour
 		bottomPanelLargeActive = false;
 		gameTime.secondsSinceClose = 0.0;
 		// These bottom buttons are disabled until they are unlocked again during play.
-		uiManager.bottomPanelButton[2].interactable = false;
-		uiManager.bottomPanelButton[3].interactable = false;
-		uiManager.bottomPanelButton[5].interactable = false;
-		uiManager.bottomPanelButton[6].interactable = false;
+		uiManager.bottomPanelButton[(int)BottomPanelPos.achievement].interactable = false;
+		uiManager.bottomPanelButton[(int)BottomPanelPos.stats].interactable = false;
+		uiManager.bottomPanelButton[(int)BottomPanelPos.exchange].interactable = false;
+		uiManager.bottomPanelButton[(int)BottomPanelPos.hire].interactable = false;
 		uiManager.achievementButtonObject.SetActive(false);
 		uiManager.statsButtonObject.SetActive(false);
 		uiManager.storeButtonObject.SetActive(false);
@@ -870,7 +870,7 @@ public partial class SaveLoad : MonoBehaviour
 		// after that loop, or the loop would wipe it.
 		stats.animalUnlockedOnce[0] = true;
 		// This loop uses a fixed bound of 40, so animalBadges must hold at least 40 entries.
-		for (int i = 0; i < 40; i++)
+		for (int i = 0; i < (int)AnimalLevel.LAST; i++)
 		{
 			challenge.animalBadges[i] = 0;
 		}
