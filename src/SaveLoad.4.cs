@@ -257,7 +257,7 @@ public partial class SaveLoad : MonoBehaviour {
 			
 			// With one species and the bonuses and boost just reset, this gives Round((1^2.53 + 1)
 			// * 1 * 1) = 2 visitors.
-			Visitors.visitors = Mathf.Round ((Mathf.Pow ((float)Stats.speciesOwned, 2.53f) + Visitors.visitorsBonus) * Visitors.visitorsBoost * Visitors.visitorsMultiplyBonus);
+			Visitors.visitors = Mathf.Round ((Mathf.Pow (Stats.speciesOwned, 2.53f) + Visitors.visitorsBonus) * Visitors.visitorsBoost * Visitors.visitorsMultiplyBonus);
 			// With the base values above this is 0.2 times rare-animal benefit 12, so that benefit
 			// carries into the new zoo.
 			Visitors.visitorIncomeTotal = (Visitors.visitorIncome + Visitors.visitorIncomeBonus) * Visitors.visitorIncomeMultiplier * rareAnimals.currentBenefit [12];

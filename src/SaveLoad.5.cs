@@ -199,7 +199,7 @@ public partial class SaveLoad : MonoBehaviour
 		// Income per second is visitors times per-visitor income. This is the figure shown in the
 		// second visitors label below.
 		Visitors.incomePerSec = Visitors.visitors * Visitors.visitorIncomeTotal;
-		visitors.VisitorsDisplay.text = string.Empty + Visitors.visitors.ToString("#,###0");
+		visitors.VisitorsDisplay.text = "" + Visitors.visitors.ToString("#,###0");
 		visitors.VisitorsDisplay2.text = " ($ " + Visitors.incomePerSec.ToString("#,###0.#0") + " /sec)";
 		BuyMultiplier.buyMultiplier = 1;
 		// Only the 1x highlight stays enabled, matching buyMultiplier = 1.
