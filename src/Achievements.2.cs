@@ -46,10 +46,7 @@ public partial class Achievements : MonoBehaviour
 				// The divisor is the next tier's target, so the bar resets at each tier. For
 				// example, 32 species while at tier 6 gives 32 / 35, about 0.91.
 				goalText[0].text = Stats.speciesOwned + " / 35";
-				// The cast makes this a float division. Without it, an integer count would
-				// truncate to 0 until the target was reached. The same rule applies to every cast
-				// division below.
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 35f;
+				progressBarGoal[0].value = Stats.speciesOwned / 35f;
 				goalImage[0].sprite = achievementSprite[125];
 			}
 			else if (achievementSpeciesOwned5)
@@ -60,7 +57,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[1].sprite = starBright;
 				starGoals[0].sprite = starBright;
 				goalText[0].text = Stats.speciesOwned + " / 30";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 30f;
+				progressBarGoal[0].value = Stats.speciesOwned / 30f;
 				goalImage[0].sprite = achievementSprite[124];
 			}
 			else if (achievementSpeciesOwned4)
@@ -70,7 +67,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[1].sprite = starBright;
 				starGoals[0].sprite = starBright;
 				goalText[0].text = Stats.speciesOwned + " / 25";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 25f;
+				progressBarGoal[0].value = Stats.speciesOwned / 25f;
 				goalImage[0].sprite = achievementSprite[123];
 			}
 			else if (achievementSpeciesOwned3)
@@ -79,7 +76,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[1].sprite = starBright;
 				starGoals[0].sprite = starBright;
 				goalText[0].text = Stats.speciesOwned + " / 20";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 20f;
+				progressBarGoal[0].value = Stats.speciesOwned / 20f;
 				goalImage[0].sprite = achievementSprite[122];
 			}
 			else if (achievementSpeciesOwned2)
@@ -87,14 +84,14 @@ public partial class Achievements : MonoBehaviour
 				starGoals[1].sprite = starBright;
 				starGoals[0].sprite = starBright;
 				goalText[0].text = Stats.speciesOwned + " / 15";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 15f;
+				progressBarGoal[0].value = Stats.speciesOwned / 15f;
 				goalImage[0].sprite = achievementSprite[121];
 			}
 			else if (achievementSpeciesOwned1)
 			{
 				starGoals[0].sprite = starBright;
 				goalText[0].text = Stats.speciesOwned + " / 10";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 10f;
+				progressBarGoal[0].value = Stats.speciesOwned / 10f;
 				goalImage[0].sprite = achievementSprite[120];
 			}
 			else
@@ -102,7 +99,7 @@ public partial class Achievements : MonoBehaviour
 				// Before the first tier, no star is lit and the badge shows
 				// unknownAchievementSprite. Every track follows this pattern in its else branch.
 				goalText[0].text = Stats.speciesOwned + " / 5";
-				progressBarGoal[0].value = (float)Stats.speciesOwned / 5f;
+				progressBarGoal[0].value = Stats.speciesOwned / 5f;
 				goalImage[0].sprite = unknownAchievementSprite;
 			}
 			// The upgrade track lights stars 7 to 13. Each tier lights its own star plus every
@@ -131,7 +128,7 @@ public partial class Achievements : MonoBehaviour
 				// The labels add thousands separators by hand, for example "25,000", while the
 				// count is printed with no formatting at all.
 				goalText[1].text = Stats.upgradesPurchased + " / 25,000";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 25000f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 25000f;
 				goalImage[1].sprite = achievementSprite[141];
 			}
 			else if (achievementAnimalUpgradeCount5)
@@ -142,7 +139,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[8].sprite = starBright;
 				starGoals[7].sprite = starBright;
 				goalText[1].text = Stats.upgradesPurchased + " / 10,000";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 10000f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 10000f;
 				goalImage[1].sprite = achievementSprite[140];
 			}
 			else if (achievementAnimalUpgradeCount4)
@@ -152,7 +149,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[8].sprite = starBright;
 				starGoals[7].sprite = starBright;
 				goalText[1].text = Stats.upgradesPurchased + " / 5,000";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 5000f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 5000f;
 				goalImage[1].sprite = achievementSprite[139];
 			}
 			else if (achievementAnimalUpgradeCount3)
@@ -161,7 +158,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[8].sprite = starBright;
 				starGoals[7].sprite = starBright;
 				goalText[1].text = Stats.upgradesPurchased + " / 2,500";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 2500f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 2500f;
 				goalImage[1].sprite = achievementSprite[138];
 			}
 			else if (achievementAnimalUpgradeCount2)
@@ -169,20 +166,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[8].sprite = starBright;
 				starGoals[7].sprite = starBright;
 				goalText[1].text = Stats.upgradesPurchased + " / 1,000";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 1000f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 1000f;
 				goalImage[1].sprite = achievementSprite[137];
 			}
 			else if (achievementAnimalUpgradeCount1)
 			{
 				starGoals[7].sprite = starBright;
 				goalText[1].text = Stats.upgradesPurchased + " / 250";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 250f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 250f;
 				goalImage[1].sprite = achievementSprite[136];
 			}
 			else
 			{
 				goalText[1].text = Stats.upgradesPurchased + " / 100";
-				progressBarGoal[1].value = (float)Stats.upgradesPurchased / 100f;
+				progressBarGoal[1].value = Stats.upgradesPurchased / 100f;
 				goalImage[1].sprite = unknownAchievementSprite;
 			}
 			// Zoo value is recomputed here, before Stats.totalZooValue is read below, so this pass
@@ -216,10 +213,10 @@ public partial class Achievements : MonoBehaviour
 				// 1E+12, and so on up to 1E+24. The text uses NumberConverter while the bar
 				// divides by the raw power of ten.
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 S";
-				// The value is cast to float before dividing. A float can hold up to about
+				// The value is a float. A float can hold up to about
 				// 3.4E+38, so 1E+24 fits, but precision is only about seven significant digits.
 				// That is enough for a bar.
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+24f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+24f;
 				goalImage[2].sprite = achievementSprite[111];
 			}
 			else if (achievementZooValueQ)
@@ -230,7 +227,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[15].sprite = starBright;
 				starGoals[14].sprite = starBright;
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 s";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+21f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+21f;
 				goalImage[2].sprite = achievementSprite[110];
 			}
 			else if (achievementZooValueq)
@@ -240,7 +237,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[15].sprite = starBright;
 				starGoals[14].sprite = starBright;
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 Q";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+18f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+18f;
 				goalImage[2].sprite = achievementSprite[109];
 			}
 			else if (achievementZooValueTri)
@@ -249,7 +246,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[15].sprite = starBright;
 				starGoals[14].sprite = starBright;
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 q";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+15f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+15f;
 				goalImage[2].sprite = achievementSprite[108];
 			}
 			else if (achievementZooValueBil)
@@ -257,20 +254,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[15].sprite = starBright;
 				starGoals[14].sprite = starBright;
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 Tri";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+12f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+12f;
 				goalImage[2].sprite = achievementSprite[107];
 			}
 			else if (achievementZooValueMil)
 			{
 				starGoals[14].sprite = starBright;
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 Bil";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+09f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+09f;
 				goalImage[2].sprite = achievementSprite[106];
 			}
 			else
 			{
 				goalText[2].text = "$ " + NumberConverter.Instance.GetNumberIntoString(Stats.totalZooValue, false, false) + " / $ 1.000 Mil";
-				progressBarGoal[2].value = (float)Stats.totalZooValue / 1E+06f;
+				progressBarGoal[2].value = Stats.totalZooValue / 1E+06f;
 				goalImage[2].sprite = unknownAchievementSprite;
 			}
 			// Boost track: goal slot 3 and stars 21 to 27. The first tier needs only 3 boosts, so
@@ -297,7 +294,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[22].sprite = starBright;
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 500";
-				progressBarGoal[3].value = (float)Stats.boostCount / 500f;
+				progressBarGoal[3].value = Stats.boostCount / 500f;
 				goalImage[3].sprite = achievementSprite[155];
 			}
 			else if (achievementBoostCount5)
@@ -308,7 +305,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[22].sprite = starBright;
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 250";
-				progressBarGoal[3].value = (float)Stats.boostCount / 250f;
+				progressBarGoal[3].value = Stats.boostCount / 250f;
 				goalImage[3].sprite = achievementSprite[154];
 			}
 			else if (achievementBoostCount4)
@@ -318,7 +315,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[22].sprite = starBright;
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 100";
-				progressBarGoal[3].value = (float)Stats.boostCount / 100f;
+				progressBarGoal[3].value = Stats.boostCount / 100f;
 				goalImage[3].sprite = achievementSprite[153];
 			}
 			else if (achievementBoostCount3)
@@ -327,7 +324,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[22].sprite = starBright;
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 50";
-				progressBarGoal[3].value = (float)Stats.boostCount / 50f;
+				progressBarGoal[3].value = Stats.boostCount / 50f;
 				goalImage[3].sprite = achievementSprite[152];
 			}
 			else if (achievementBoostCount2)
@@ -335,20 +332,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[22].sprite = starBright;
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 25";
-				progressBarGoal[3].value = (float)Stats.boostCount / 25f;
+				progressBarGoal[3].value = Stats.boostCount / 25f;
 				goalImage[3].sprite = achievementSprite[151];
 			}
 			else if (achievementBoostCount1)
 			{
 				starGoals[21].sprite = starBright;
 				goalText[3].text = Stats.boostCount + " / 10";
-				progressBarGoal[3].value = (float)Stats.boostCount / 10f;
+				progressBarGoal[3].value = Stats.boostCount / 10f;
 				goalImage[3].sprite = achievementSprite[150];
 			}
 			else
 			{
 				goalText[3].text = Stats.boostCount + " / 3";
-				progressBarGoal[3].value = (float)Stats.boostCount / 3f;
+				progressBarGoal[3].value = Stats.boostCount / 3f;
 				goalImage[3].sprite = unknownAchievementSprite;
 			}
 			if (achievementImprovementCount7)
@@ -376,9 +373,6 @@ public partial class Achievements : MonoBehaviour
 				// separators, for example 12345 shows as "12,345". The lower tiers print the raw
 				// count.
 				goalText[4].text = Stats.improvementsPurchased.ToString("#,###0") + " / 10,000";
-				// This line has no float cast, so improvementsPurchased is divided by a float
-				// literal. Either the field is already floating point or it is promoted to float.
-				// Either way the result is a fraction and is not truncated.
 				progressBarGoal[4].value = Stats.improvementsPurchased / 10000f;
 				goalImage[4].sprite = achievementSprite[148];
 			}
@@ -417,20 +411,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[29].sprite = starBright;
 				starGoals[28].sprite = starBright;
 				goalText[4].text = Stats.improvementsPurchased + " / 500";
-				progressBarGoal[4].value = (float)Stats.improvementsPurchased / 500f;
+				progressBarGoal[4].value = Stats.improvementsPurchased / 500f;
 				goalImage[4].sprite = achievementSprite[144];
 			}
 			else if (achievementImprovementCount1)
 			{
 				starGoals[28].sprite = starBright;
 				goalText[4].text = Stats.improvementsPurchased + " / 200";
-				progressBarGoal[4].value = (float)Stats.improvementsPurchased / 200f;
+				progressBarGoal[4].value = Stats.improvementsPurchased / 200f;
 				goalImage[4].sprite = achievementSprite[143];
 			}
 			else
 			{
 				goalText[4].text = Stats.improvementsPurchased + " / 50";
-				progressBarGoal[4].value = (float)Stats.improvementsPurchased / 50f;
+				progressBarGoal[4].value = Stats.improvementsPurchased / 50f;
 				goalImage[4].sprite = unknownAchievementSprite;
 			}
 			// Trade track: goal slot 5 and stars 35 to 41. Its badge sprites (113 to 119) sit
@@ -458,7 +452,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[36].sprite = starBright;
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 200";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 200f;
+				progressBarGoal[5].value = Stats.tradeCount / 200f;
 				goalImage[5].sprite = achievementSprite[118];
 			}
 			else if (achievementTradeCount5)
@@ -469,7 +463,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[36].sprite = starBright;
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 100";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 100f;
+				progressBarGoal[5].value = Stats.tradeCount / 100f;
 				goalImage[5].sprite = achievementSprite[117];
 			}
 			else if (achievementTradeCount4)
@@ -479,7 +473,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[36].sprite = starBright;
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 75";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 75f;
+				progressBarGoal[5].value = Stats.tradeCount / 75f;
 				goalImage[5].sprite = achievementSprite[116];
 			}
 			else if (achievementTradeCount3)
@@ -488,7 +482,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[36].sprite = starBright;
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 50";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 50f;
+				progressBarGoal[5].value = Stats.tradeCount / 50f;
 				goalImage[5].sprite = achievementSprite[115];
 			}
 			else if (achievementTradeCount2)
@@ -496,20 +490,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[36].sprite = starBright;
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 25";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 25f;
+				progressBarGoal[5].value = Stats.tradeCount / 25f;
 				goalImage[5].sprite = achievementSprite[114];
 			}
 			else if (achievementTradeCount1)
 			{
 				starGoals[35].sprite = starBright;
 				goalText[5].text = Stats.tradeCount + " / 10";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 10f;
+				progressBarGoal[5].value = Stats.tradeCount / 10f;
 				goalImage[5].sprite = achievementSprite[113];
 			}
 			else
 			{
 				goalText[5].text = Stats.tradeCount + " / 3";
-				progressBarGoal[5].value = (float)Stats.tradeCount / 3f;
+				progressBarGoal[5].value = Stats.tradeCount / 3f;
 				goalImage[5].sprite = unknownAchievementSprite;
 			}
 			// Births are summed fresh on every pass. The running total is reset first so that
@@ -552,7 +546,7 @@ public partial class Achievements : MonoBehaviour
 				// From tier 4 upward, births are shown through NumberConverter with a word-scaled
 				// target such as "100 Million". Lower tiers use "#,###0" grouping.
 				goalText[6].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsBorn, false, false) + " / 100 Million";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 100000000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 100000000f;
 				goalImage[6].sprite = achievementSprite[169];
 			}
 			else if (achievementAnimalsBorn5)
@@ -563,7 +557,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[43].sprite = starBright;
 				starGoals[42].sprite = starBright;
 				goalText[6].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsBorn, false, false) + " / 10 Million";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 10000000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 10000000f;
 				goalImage[6].sprite = achievementSprite[168];
 			}
 			else if (achievementAnimalsBorn4)
@@ -573,7 +567,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[43].sprite = starBright;
 				starGoals[42].sprite = starBright;
 				goalText[6].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsBorn, false, false) + " / 2.5 Million";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 2500000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 2500000f;
 				goalImage[6].sprite = achievementSprite[167];
 			}
 			else if (achievementAnimalsBorn3)
@@ -583,7 +577,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[42].sprite = starBright;
 				// In this tier the target label reads "1.00 Mil" and the bar divides by 1,000,000.
 				goalText[6].text = totalAnimalsBorn.ToString("#,###0") + " / 1.00 Mil";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 1000000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 1000000f;
 				goalImage[6].sprite = achievementSprite[166];
 			}
 			else if (achievementAnimalsBorn2)
@@ -591,20 +585,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[43].sprite = starBright;
 				starGoals[42].sprite = starBright;
 				goalText[6].text = totalAnimalsBorn.ToString("#,###0") + " / 250,000";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 250000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 250000f;
 				goalImage[6].sprite = achievementSprite[165];
 			}
 			else if (achievementAnimalsBorn1)
 			{
 				starGoals[42].sprite = starBright;
 				goalText[6].text = totalAnimalsBorn.ToString("#,###0") + " / 50,000";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 50000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 50000f;
 				goalImage[6].sprite = achievementSprite[164];
 			}
 			else
 			{
 				goalText[6].text = totalAnimalsBorn.ToString("#,###0") + " / 10,000";
-				progressBarGoal[6].value = (float)totalAnimalsBorn / 10000f;
+				progressBarGoal[6].value = totalAnimalsBorn / 10000f;
 				goalImage[6].sprite = unknownAchievementSprite;
 			}
 			// The time track writes only the tier's target duration as its text, never the current
@@ -721,7 +715,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[57].sprite = starBright;
 				starGoals[56].sprite = starBright;
 				goalText[8].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsSold, false, false) + " / 10 Million";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 10000000f;
+				progressBarGoal[8].value = totalAnimalsSold / 10000000f;
 				goalImage[8].sprite = achievementSprite[176];
 			}
 			else if (achievementAnimalsSold5)
@@ -732,7 +726,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[57].sprite = starBright;
 				starGoals[56].sprite = starBright;
 				goalText[8].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsSold, false, false) + " / 5 Million";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 5000000f;
+				progressBarGoal[8].value = totalAnimalsSold / 5000000f;
 				goalImage[8].sprite = achievementSprite[175];
 			}
 			else if (achievementAnimalsSold4)
@@ -742,7 +736,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[57].sprite = starBright;
 				starGoals[56].sprite = starBright;
 				goalText[8].text = NumberConverter.Instance.GetNumberIntoString(totalAnimalsSold, false, false) + " / 2 Million";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 2000000f;
+				progressBarGoal[8].value = totalAnimalsSold / 2000000f;
 				goalImage[8].sprite = achievementSprite[174];
 			}
 			else if (achievementAnimalsSold3)
@@ -751,7 +745,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[57].sprite = starBright;
 				starGoals[56].sprite = starBright;
 				goalText[8].text = totalAnimalsSold.ToString("#,###0") + " / 1 Million";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 1000000f;
+				progressBarGoal[8].value = totalAnimalsSold / 1000000f;
 				goalImage[8].sprite = achievementSprite[173];
 			}
 			else if (achievementAnimalsSold2)
@@ -759,20 +753,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[57].sprite = starBright;
 				starGoals[56].sprite = starBright;
 				goalText[8].text = totalAnimalsSold.ToString("#,###0") + " / 250,000";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 250000f;
+				progressBarGoal[8].value = totalAnimalsSold / 250000f;
 				goalImage[8].sprite = achievementSprite[172];
 			}
 			else if (achievementAnimalsSold1)
 			{
 				starGoals[56].sprite = starBright;
 				goalText[8].text = totalAnimalsSold.ToString("#,###0") + " / 50,000";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 50000f;
+				progressBarGoal[8].value = totalAnimalsSold / 50000f;
 				goalImage[8].sprite = achievementSprite[171];
 			}
 			else
 			{
 				goalText[8].text = totalAnimalsSold.ToString("#,###0") + " / 1,000";
-				progressBarGoal[8].value = (float)totalAnimalsSold / 1000f;
+				progressBarGoal[8].value = totalAnimalsSold / 1000f;
 				goalImage[8].sprite = unknownAchievementSprite;
 			}
 			// Zoos-sold track: goal slot 9 and stars 63 to 69.
@@ -798,7 +792,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[64].sprite = starBright;
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 50";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 50f;
+				progressBarGoal[9].value = Stats.zoosSold / 50f;
 				goalImage[9].sprite = achievementSprite[183];
 			}
 			else if (achievementZoosSold5)
@@ -809,7 +803,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[64].sprite = starBright;
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 20";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 20f;
+				progressBarGoal[9].value = Stats.zoosSold / 20f;
 				goalImage[9].sprite = achievementSprite[182];
 			}
 			else if (achievementZoosSold4)
@@ -819,7 +813,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[64].sprite = starBright;
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 10";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 10f;
+				progressBarGoal[9].value = Stats.zoosSold / 10f;
 				goalImage[9].sprite = achievementSprite[181];
 			}
 			else if (achievementZoosSold3)
@@ -828,7 +822,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[64].sprite = starBright;
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 5";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 5f;
+				progressBarGoal[9].value = Stats.zoosSold / 5f;
 				goalImage[9].sprite = achievementSprite[180];
 			}
 			else if (achievementZoosSold2)
@@ -836,14 +830,14 @@ public partial class Achievements : MonoBehaviour
 				starGoals[64].sprite = starBright;
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 3";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 3f;
+				progressBarGoal[9].value = Stats.zoosSold / 3f;
 				goalImage[9].sprite = achievementSprite[179];
 			}
 			else if (achievementZoosSold1)
 			{
 				starGoals[63].sprite = starBright;
 				goalText[9].text = Stats.zoosSold + " / 2";
-				progressBarGoal[9].value = (float)Stats.zoosSold / 2f;
+				progressBarGoal[9].value = Stats.zoosSold / 2f;
 				goalImage[9].sprite = achievementSprite[178];
 			}
 			else
@@ -960,7 +954,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[78].sprite = starBright;
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 15";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 15f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 15f;
 				goalImage[11].sprite = achievementSprite[203];
 			}
 			else if (achievementPermImprovementCount5)
@@ -971,7 +965,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[78].sprite = starBright;
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 10";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 10f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 10f;
 				goalImage[11].sprite = achievementSprite[202];
 			}
 			else if (achievementPermImprovementCount4)
@@ -981,7 +975,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[78].sprite = starBright;
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 7";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 7f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 7f;
 				goalImage[11].sprite = achievementSprite[201];
 			}
 			else if (achievementPermImprovementCount3)
@@ -990,7 +984,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[78].sprite = starBright;
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 5";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 5f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 5f;
 				goalImage[11].sprite = achievementSprite[200];
 			}
 			else if (achievementPermImprovementCount2)
@@ -998,14 +992,14 @@ public partial class Achievements : MonoBehaviour
 				starGoals[78].sprite = starBright;
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 3";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 3f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 3f;
 				goalImage[11].sprite = achievementSprite[199];
 			}
 			else if (achievementPermImprovementCount1)
 			{
 				starGoals[77].sprite = starBright;
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 2";
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 2f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 2f;
 				goalImage[11].sprite = achievementSprite[198];
 			}
 			else
@@ -1013,7 +1007,7 @@ public partial class Achievements : MonoBehaviour
 				goalText[11].text = rareAnimals.rareAnimalsOwned + " / 1";
 				// Dividing by 1 keeps the bar formula the same as the other tiers. A single rare
 				// animal fills the bar.
-				progressBarGoal[11].value = (float)rareAnimals.rareAnimalsOwned / 1f;
+				progressBarGoal[11].value = rareAnimals.rareAnimalsOwned / 1f;
 				goalImage[11].sprite = unknownAchievementSprite;
 			}
 			// Fossil track: goal slot 12 and stars 84 to 90. Its targets are written without
@@ -1041,7 +1035,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[85].sprite = starBright;
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent.ToString("#,###0") + " / 25000";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 25000f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 25000f;
 				goalImage[12].sprite = achievementSprite[210];
 			}
 			else if (achievementFossilsSpent5)
@@ -1052,7 +1046,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[85].sprite = starBright;
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent.ToString("#,###0") + " / 10000";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 10000f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 10000f;
 				goalImage[12].sprite = achievementSprite[209];
 			}
 			else if (achievementFossilsSpent4)
@@ -1062,7 +1056,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[85].sprite = starBright;
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent.ToString("#,###0") + " / 2500";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 2500f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 2500f;
 				goalImage[12].sprite = achievementSprite[208];
 			}
 			else if (achievementFossilsSpent3)
@@ -1071,7 +1065,7 @@ public partial class Achievements : MonoBehaviour
 				starGoals[85].sprite = starBright;
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent + " / 1000";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 1000f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 1000f;
 				goalImage[12].sprite = achievementSprite[207];
 			}
 			else if (achievementFossilsSpent2)
@@ -1079,20 +1073,20 @@ public partial class Achievements : MonoBehaviour
 				starGoals[85].sprite = starBright;
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent + " / 500";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 500f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 500f;
 				goalImage[12].sprite = achievementSprite[206];
 			}
 			else if (achievementFossilsSpent1)
 			{
 				starGoals[84].sprite = starBright;
 				goalText[12].text = rareAnimals.totalFossilsSpent + " / 200";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 200f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 200f;
 				goalImage[12].sprite = achievementSprite[205];
 			}
 			else
 			{
 				goalText[12].text = rareAnimals.totalFossilsSpent + " / 50";
-				progressBarGoal[12].value = (float)rareAnimals.totalFossilsSpent / 50f;
+				progressBarGoal[12].value = rareAnimals.totalFossilsSpent / 50f;
 				goalImage[12].sprite = unknownAchievementSprite;
 			}
 			// The coroutine yields the stored achievementRefreshTime2 object, so the interval
@@ -1174,20 +1168,20 @@ public partial class Achievements : MonoBehaviour
 			star[3 * k + 1].sprite = starBright;
 			star[3 * k].sprite = starBright;
 			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 10,000";
-			progressBarAnimal[k].value = (float)animal[k].count / 10000f;
+			progressBarAnimal[k].value = animal[k].count / 10000f;
 			animalImage[k].sprite = achievementSprite[sprite + 1];
 		}
 		else if (count100)
 		{
 			star[3 * k].sprite = starBright;
 			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 1,000";
-			progressBarAnimal[k].value = (float)animal[k].count / 1000f;
+			progressBarAnimal[k].value = animal[k].count / 1000f;
 			animalImage[k].sprite = achievementSprite[sprite];
 		}
 		else
 		{
 			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 100";
-			progressBarAnimal[k].value = (float)animal[k].count / 100f;
+			progressBarAnimal[k].value = animal[k].count / 100f;
 			animalImage[k].sprite = unknownAchievementSprite;
 		}
 	}
