@@ -11,7 +11,7 @@ public partial class Achievements : MonoBehaviour
 	/// slot (0 to 12) and seven consecutive starGoals, so track n uses stars 7n to 7n+6. Tier flags
 	/// are tested from highest to lowest, and only the first true flag paints its branch.
 	/// </summary>
-	public IEnumerator AchievementsMethod3()
+	public IEnumerator GoalAchievementsUpdate()
 	{
 		// The loop never ends on its own, so it runs until the coroutine is stopped or its
 		// MonoBehaviour is disabled or destroyed.
@@ -1096,11 +1096,11 @@ public partial class Achievements : MonoBehaviour
 	}
 
 	// Coroutine that repaints the animals tab of the achievements panel, pausing on
-	// achievementRefreshTime2 between passes like AchievementsMethod3. Species k owns animalText,
+	// achievementRefreshTime2 between passes like GoalAchievementsUpdate. Species k owns animalText,
 	// animalImage, animalPanel and progressBarAnimal slot k and the three stars 3k to 3k+2, for
 	// its 100, 1,000 and 10,000 milestones. The last argument is the sprite of its 100 milestone,
-	// as AchievementsMethod shows it; the next two sprites follow it.
-	public IEnumerator AchievementsMethod2()
+	// as AchievementCheck shows it; the next two sprites follow it.
+	public IEnumerator AnimalAchievementsUpdate()
 	{
 		while (true)
 		{

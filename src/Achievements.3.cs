@@ -12,7 +12,7 @@ public partial class Achievements : MonoBehaviour {
 	/// so it is counted and shown a single time, even though its condition stays true on later
 	/// passes.
 	/// </summary>
-	IEnumerator AchievementsMethod() {
+	IEnumerator AchievementCheck() {
 		while (true) {
 			// The wait comes first in each pass, so nothing is checked until one refresh interval
 			// after the coroutine starts.

@@ -321,7 +321,7 @@ public partial class Achievements : MonoBehaviour
     {
         // StartCoroutine runs the coroutine body right away, up to its first yield. Anything it
         // reads before that yield sees myImageComponent before the next line assigns it.
-        StartCoroutine(AchievementsMethod());
+        StartCoroutine(AchievementCheck());
         // GetComponent returns null if achievementImage has no Image. The reference is cached so
         // later code doesn't repeat the lookup.
         myImageComponent = achievementImage.GetComponent<Image>();
@@ -422,30 +422,30 @@ public partial class Achievements : MonoBehaviour
     public void AchievementsMethod3Start()
         {
 
-        // Stopping first keeps more than one AchievementsMethod3 from running at once.
+        // Stopping first keeps more than one GoalAchievementsUpdate from running at once.
         // StopCoroutine with a string only stops coroutines that were started with the same string
         // overload, so the start and stop calls must both use the name form.
-        StopCoroutine("AchievementsMethod3");
-        StartCoroutine("AchievementsMethod3");
+        StopCoroutine("GoalAchievementsUpdate");
+        StartCoroutine("GoalAchievementsUpdate");
 
     }
 
     public void AchievementsMethod3Stop()
     {
-        // Stops every AchievementsMethod3 that was started by name on this behaviour. If none is
+        // Stops every GoalAchievementsUpdate that was started by name on this behaviour. If none is
         // running, the call does nothing.
-        StopCoroutine("AchievementsMethod3");
+        StopCoroutine("GoalAchievementsUpdate");
     }
 
-    // The animals tab's own refresh loop, started and stopped by name like AchievementsMethod3.
+    // The animals tab's own refresh loop, started and stopped by name like GoalAchievementsUpdate.
     public void AchievementsMethod2Start()
     {
-        StopCoroutine("AchievementsMethod2");
-        StartCoroutine("AchievementsMethod2");
+        StopCoroutine("AnimalAchievementsUpdate");
+        StartCoroutine("AnimalAchievementsUpdate");
     }
 
     public void AchievementsMethod2Stop()
     {
-        StopCoroutine("AchievementsMethod2");
+        StopCoroutine("AnimalAchievementsUpdate");
     }
 }
