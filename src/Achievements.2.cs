@@ -1150,7 +1150,7 @@ public partial class Achievements : MonoBehaviour
 
 	// One species of the animals tab. As on the goals tab, stars are only ever lit here and the
 	// highest tier reached decides the text, bar and badge.
-	void AnimalAchievementTabUpdate(int k, bool count100, bool count1000, bool count10000, int sprite)
+	void AnimalAchievementTabUpdate(int k, bool count100, bool count1000, bool count10000, int spriteIndex)
 	{
 		// A species shows on the tab once it has been unlocked in any zoo.
 		animalPanel[k].SetActive(stats.animalUnlockedOnce[k]);
@@ -1161,7 +1161,7 @@ public partial class Achievements : MonoBehaviour
 			star[3 * k].sprite = starBright;
 			animalText[k].text = "Completed";
 			progressBarAnimal[k].value = 1f;
-			animalImage[k].sprite = achievementSprite[sprite + 2];
+			animalImage[k].sprite = achievementSprite[spriteIndex + 2];
 		}
 		else if (count1000)
 		{
@@ -1169,14 +1169,14 @@ public partial class Achievements : MonoBehaviour
 			star[3 * k].sprite = starBright;
 			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 10,000";
 			progressBarAnimal[k].value = animal[k].count / 10000f;
-			animalImage[k].sprite = achievementSprite[sprite + 1];
+			animalImage[k].sprite = achievementSprite[spriteIndex + 1];
 		}
 		else if (count100)
 		{
 			star[3 * k].sprite = starBright;
 			animalText[k].text = NumberConverter.Instance.GetNumberIntoString(animal[k].count, false, false) + " / 1,000";
 			progressBarAnimal[k].value = animal[k].count / 1000f;
-			animalImage[k].sprite = achievementSprite[sprite];
+			animalImage[k].sprite = achievementSprite[spriteIndex];
 		}
 		else
 		{
