@@ -2180,10 +2180,10 @@ public class Help : MonoBehaviour {
 		Tutorial3Complete = true;
 
 		//bottom bar buttons
-		uiManager.bottomPanelButton [2].interactable = true;
-		uiManager.bottomPanelButton [3].interactable = true;
-		uiManager.bottomPanelButton [5].interactable = true;
-		uiManager.bottomPanelButton [6].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.achievement].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.stats].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.exchange].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.hire].interactable = true;
 
 		//upper bar buttons
 		uiManager.achievementButtonObject.SetActive (true);
@@ -2361,10 +2361,10 @@ public class Help : MonoBehaviour {
 		tutorialButton3.SetActive (true);
 
 		//bottom bar buttons
-		uiManager.bottomPanelButton [2].interactable = true;
-		uiManager.bottomPanelButton [3].interactable = true;
-		uiManager.bottomPanelButton [5].interactable = true;
-		uiManager.bottomPanelButton [6].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.achievement].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.stats].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.exchange].interactable = true;
+		uiManager.bottomPanelButton [(int)BottomPanelPos.hire].interactable = true;
 
 		//upper bar buttons
 		uiManager.achievementButtonObject.SetActive (true);
