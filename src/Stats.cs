@@ -296,8 +296,7 @@ public class Stats : MonoBehaviour {
         combinedZoosValue = 0;
         for (int i = 0; i <= zoosSold - 1; i++)
         {
-            double newValue = pastZooValue[i];
-            combinedZoosValue += newValue;
+            combinedZoosValue += pastZooValue[i];
         }
         combinedZoosValue += totalZooValue;
     }
