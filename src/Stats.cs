@@ -1433,8 +1433,8 @@ public class Stats : MonoBehaviour {
         tradeGemsForFossilsAmount = tradeGemsForFossilsAmount + zooTotalSellPrice;
         saveLoad.SellZoo();
 
-        string cthulhuEvent = "Doubled Fossils";
-        Analytics.CustomEvent(cthulhuEvent, new Dictionary<string, object>
+        string customEvent = "Doubled Fossils";
+        Analytics.CustomEvent(customEvent, new Dictionary<string, object>
                 {
                 { "Fossils Earned", (zooTotalSellPrice * 2f)}
         });
