@@ -296,8 +296,7 @@ public class Stats : MonoBehaviour {
         combinedZoosValue = 0;
         for (int i = 0; i <= zoosSold - 1; i++)
         {
-            double newValue = pastZooValue[i];
-            combinedZoosValue += newValue;
+            combinedZoosValue += pastZooValue[i];
         }
         combinedZoosValue += totalZooValue;
     }
@@ -1434,8 +1433,8 @@ public class Stats : MonoBehaviour {
         tradeGemsForFossilsAmount = tradeGemsForFossilsAmount + zooTotalSellPrice;
         saveLoad.SellZoo();
 
-        string cthulhuEvent = "Doubled Fossils";
-        Analytics.CustomEvent(cthulhuEvent, new Dictionary<string, object>
+        string customEvent = "Doubled Fossils";
+        Analytics.CustomEvent(customEvent, new Dictionary<string, object>
                 {
                 { "Fossils Earned", (zooTotalSellPrice * 2f)}
         });
