@@ -734,8 +734,7 @@ public class UIManager : MonoBehaviour
             // From 199 sold zoos onward, the loop starts at zoosSold-199 and runs to the end of
             // pastZooTextPanel. For example, 205 sold zoos start at row 6. The row arrays and the
             // past-zoo data arrays must be at least as long as pastZooTextPanel.
-            int i2 = Stats.zoosSold - 199;
-            for(int i = i2; i <= stats.pastZooTextPanel.Length - 1; i++)
+            for(int i = Stats.zoosSold - 199; i <= stats.pastZooTextPanel.Length - 1; i++)
             {
                 stats.pastZooTextPanel[i].SetActive(true);
                 stats.pastZooDateText[i].text = string.Empty + stats.pastZooSellDate[i].Date;
