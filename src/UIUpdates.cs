@@ -418,7 +418,7 @@ public class UIUpdates : MonoBehaviour {
 	public void AnimalNameFill(){
 		// Name labels cover all 40 species, but unlock labels cover only 39, since there is one
 		// fewer unlock text than there are species.
-		for (int i = 0; i < 40; i++) {
+		for (int i = 0; i < (int)AnimalLevel.LAST; i++) {
 			animalName [i].text = animal [i].animalName;
 		}
 
@@ -430,12 +430,12 @@ public class UIUpdates : MonoBehaviour {
 
 	public IEnumerator AnimalSummaryMatingRateUpdate(){ 
 		while(true){ 
-			// Early in the first run, the rate comes straight from the mating boost. 1 / mt1 is
+			// Early in the first run, the rate comes straight from the mating boost. 1 / matingSpeed is
 			// simply 1 + matingBoost, so a boost of 0.5 shows "1.50 / sec". Later on, the rate is
 			// read from species 0's visible mating speed.
 			if (Stats.zoosSold == 0 && Stats.speciesOwned < 3) {
-				float mt1 = 1 / (1 + Boosts.matingBoost);
-				animalSummaryMatingRateText.text = (1 / mt1).ToString ("f2") + " / sec";
+				float matingSpeed = 1 / (1 + Boosts.matingBoost);
+				animalSummaryMatingRateText.text = (1 / matingSpeed).ToString ("f2") + " / sec";
 			} else {
 				animalSummaryMatingRateText.text = (1 / (animal [0].matingSpeedVisible)).ToString ("f2") + " / sec";
 			}
