@@ -116,8 +116,8 @@ public class ItemManager : MonoBehaviour
     {
         SpeedControl.gameSpeed = 1;
         MatingSpeedCalc();
-        StopCoroutine("MyMethod");
-        StartCoroutine("MyMethod");
+        StopCoroutine("BirthDeathLoop");
+        StartCoroutine("BirthDeathLoop");
         uiUpdates.BirthRateUpdate();
         uiUpdates.DeathRateUpdate();
         countDisplay.text = count.ToString("#,###0") + " / " + maxCount.ToString("#,###0");
@@ -127,11 +127,11 @@ public class ItemManager : MonoBehaviour
     //Repeating Mating Method
     public void StartMyMethod()
     {
-        StartCoroutine("MyMethod");
+        StartCoroutine("BirthDeathLoop");
     }
     public void StopMyMethod()
     {
-        StopCoroutine("MyMethod");
+        StopCoroutine("BirthDeathLoop");
 
     }
 
@@ -178,7 +178,7 @@ public class ItemManager : MonoBehaviour
 
     }
 
-    IEnumerator MyMethod()
+    IEnumerator BirthDeathLoop()
     {
         while (true)
         {
