@@ -1137,16 +1137,16 @@ public class Events : MonoBehaviour
         audioUnit.playClip7();
 
         // The biome to upgrade comes from IntSelect.rareAnimalInt. It must be between 0 and 7.
-        int rareAnimalIntInt = IntSelect.rareAnimalInt;
+        int biome = IntSelect.rareAnimalInt;
 
-        statueProgress[rareAnimalIntInt]++; //Now matches it to the category of statue/biome = fewer variables
+        statueProgress[biome]++; //Now matches it to the category of statue/biome = fewer variables
 
         // Reaching the maximum for the current level raises the level and empties the bar. Any
         // progress beyond the maximum is discarded.
-        if(statueProgress[rareAnimalIntInt]>=statueProgressMax[rareAnimalIntInt])
+        if(statueProgress[biome]>=statueProgressMax[biome])
         {
-            statueLevel[rareAnimalIntInt]++;
-            statueProgress[rareAnimalIntInt] = 0;
+            statueLevel[biome]++;
+            statueProgress[biome] = 0;
 
             StatueMapUpdate();
         }

@@ -79,11 +79,11 @@ public class GameTime : MonoBehaviour
             // The saved value is the DateTime.ToBinary form written as a string; before the first
             // save the key is missing (empty default), which counts as no time away.
             string sysString = PlayerPrefs.GetString("sysString");
-            long oldSysString = sysString == "" ? currentDate.ToBinary() : System.Convert.ToInt64(sysString);
+            long oldDateBinary = sysString == "" ? currentDate.ToBinary() : System.Convert.ToInt64(sysString);
 
             // This local shadows the oldDate field, so the field is never updated here; the same
             // holds for difference below.
-            System.DateTime oldDate = System.DateTime.FromBinary(oldSysString);
+            System.DateTime oldDate = System.DateTime.FromBinary(oldDateBinary);
 
             System.TimeSpan difference = currentDate.Subtract(oldDate); //finds the amount of time between when you closed the game and the game was opened
             // Negative when the saved time is later than now, which later code treats as the clock
