@@ -66,8 +66,7 @@ public class GameTime : MonoBehaviour
         idlePanelButtonString[6] = "Superb!";
         idlePanelButtonString[7] = "Dazzling!";
 
-        int idlePanelButtonStringRandom = Random.Range(0, 8);
-        idlePanelButtonText.text = idlePanelButtonString[idlePanelButtonStringRandom];
+        idlePanelButtonText.text = idlePanelButtonString[Random.Range(0, 8)];
         idlePanelIdleTimeText.text = "Max Idle Time: " + Build.maxIdleTime / 60 + " Minutes";
     }
 
