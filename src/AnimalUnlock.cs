@@ -44,7 +44,7 @@ public class AnimalUnlock : MonoBehaviour
 
     void UnlockPriceUpdate()
     {
-        if (Stats.speciesOwned < 40)
+        if (Stats.speciesOwned < (int)AnimalLevel.LAST)
         {
             unlockPriceDisplay.text = "$ " + NumberConverter.Instance.GetNumberIntoString(saveLoad.anim[Stats.speciesOwned].unlockPrice, false, false);
         }
@@ -58,7 +58,7 @@ public class AnimalUnlock : MonoBehaviour
     public void UnlockAnimal()
     {
         int n = Stats.speciesOwned;
-        if (n >= 40 || Money.cash < saveLoad.anim[n].unlockPrice)
+        if (n >= (int)AnimalLevel.LAST || Money.cash < saveLoad.anim[n].unlockPrice)
         {
             return;
         }

@@ -439,7 +439,7 @@ public class Challenge : MonoBehaviour {
         badgePanelDescriptionTextObject.SetActive(true);
         badgePanelRewardTextObject.SetActive(false);
         // Fixed at 40 slots; every badge panel array must hold at least 40 entries.
-        for (int i = 0; i < 40; i++)
+        for (int i = 0; i < (int)AnimalLevel.LAST; i++)
         {
             if(stats.animalUnlockedOnce[i] == true)
             {
