@@ -119,8 +119,8 @@ public class AnimalUnlock : MonoBehaviour
             SaveLoad.matingSpeedBonusAtGameStart = 0;
         }
         boosts.MatingSpeedCalc();
-        anim.StopMyMethod();
-        anim.StartMyMethod();
+        anim.StopBirthDeathLoop();
+        anim.StartBirthDeathLoop();
 
         visitors.VisitorUIUpdate();
         achievements.SpeciesOwnedAchievementCheck();

@@ -376,8 +376,8 @@ public class GameTime : MonoBehaviour
             i = 0;
             while (i <= Stats.speciesOwned - 1)
             {
-                animal[i].StopMyMethod();
-                animal[i].StartMyMethod();
+                animal[i].StopBirthDeathLoop();
+                animal[i].StartBirthDeathLoop();
                 textColorChanger[i].TextColorChangerStop();
                 i += 1;
             }
@@ -453,8 +453,8 @@ public class GameTime : MonoBehaviour
         i = 0;
         while (i <= Stats.speciesOwned - 1)
         {
-            animal[i].StopMyMethod();
-            animal[i].StartMyMethod();
+            animal[i].StopBirthDeathLoop();
+            animal[i].StartBirthDeathLoop();
             textColorChanger[i].TextColorChangerStop();
             i += 1;
         }

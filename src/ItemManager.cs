@@ -125,11 +125,11 @@ public class ItemManager : MonoBehaviour
     }
 
     //Repeating Mating Method
-    public void StartMyMethod()
+    public void StartBirthDeathLoop()
     {
         StartCoroutine("BirthDeathLoop");
     }
-    public void StopMyMethod()
+    public void StopBirthDeathLoop()
     {
         StopCoroutine("BirthDeathLoop");
 

@@ -166,7 +166,7 @@ public partial class SaveLoad : MonoBehaviour
 		// running.
 		for (int i = 2; i < anim.Length; i++)
 		{
-			anim[i].StopMyMethod();
+			anim[i].StopBirthDeathLoop();
 		}
 		// Panel 1 is hidden on its own and the loop covers index 2 onward, so every panel from 1
 		// up ends hidden. Covers are then put back on indices 1 and up, which must not be longer

@@ -157,7 +157,7 @@ public partial class SaveLoad : MonoBehaviour {
             Stats.totalZooValue = Money.cash;
             // Starts at 2, so the first two animal managers keep running.
             for (int i = 2; i < anim.Length; i++) {
-                anim[i].StopMyMethod();
+                anim[i].StopBirthDeathLoop();
             }
             BuyMultiplier.buyMultiplier = 1;
             // Only the multiplier images of the panel in use are reset; the other panel keeps its
